@@ -1,0 +1,6 @@
+namespace BRADETO.Protocols
+{
+    public abstract class ProtocolRsp : ProtocolObject
+    {
+    }
+}

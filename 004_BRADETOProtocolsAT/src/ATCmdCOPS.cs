@@ -1,0 +1,29 @@
+using System;
+
+using BRADETO.Protocol;
+
+namespace BRADETO.Protocols.AT
+{
+    public class ATCmdCOPS : ATCmd
+    {
+        public ATCmdCOPS(ProtocolCmd.RspReceiver rspReceiver, int timeout100ms, int nRetries)
+            : base(rspReceiver, timeout100ms, nRetries, true)
+        {
+        }
+
+        public override string IdString { get { return "+COPS"; } }
+        public override string[] ArgStrings
+        {
+            get
+            {
+                if (IsQuery) throw new Exception("No parameters allowed in a query");
+                else throw new Exception("Not implemented yet");
+            }
+        }
+
+        protected override ProtocolRspBuilder MakeRspBuilder()
+        {
+            return new ATRspBuilderCOPS(IsQuery);
+        }
+    }
+}

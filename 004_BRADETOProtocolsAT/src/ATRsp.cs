@@ -1,0 +1,7 @@
+namespace BRADETO.Protocols.AT
+{
+    public abstract class ATRsp : ProtocolRsp
+    {
+        public abstract string IdString { get; }
+    }
+}

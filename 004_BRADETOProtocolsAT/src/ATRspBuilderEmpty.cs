@@ -1,0 +1,9 @@
+namespace BRADETO.Protocols.AT
+{
+    public class ATRspBuilderEmpty : ATRspBuilder
+    {
+        protected override void StringReceived(string str)
+        {
+        }
+    }
+}

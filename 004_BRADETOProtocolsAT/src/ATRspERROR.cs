@@ -1,0 +1,14 @@
+namespace BRADETO.Protocols.AT
+{
+    public class ATRspERROR : ATRsp
+    {
+        public ATRspERROR()
+        {
+        }
+
+        public override string IdString
+        {
+            get { return "ERROR"; }
+        }
+    }
+}
