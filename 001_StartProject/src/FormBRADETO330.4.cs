@@ -13,10 +13,7 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using System.Drawing.Printing;
 using System.IO.Ports;
-using BRADETO.SerialPort;
 using BRADETO.Common;
-using MsgBox;
-using BRADETO.SerialPort.Protocol;
 
 namespace Start_Project
 {

@@ -7,8 +7,6 @@ using System.Windows.Forms;
 using System.Collections.Generic;
 using System.Management;
 using Microsoft.Win32;
-using Motherboard;
-using UsbDevicess;
 
 namespace Start_Project
 {

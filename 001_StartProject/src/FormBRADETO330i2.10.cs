@@ -9,7 +9,6 @@ using System.Net.Sockets;
 using System.Windows.Forms;
 using System.Management;
 using BRADETO.Common;
-using BRADETO.SerialPort;
 using BRADETO.Modem;
 using System.Drawing.Imaging;
 using System.Runtime.Serialization.Formatters.Binary;

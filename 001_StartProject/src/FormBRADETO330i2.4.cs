@@ -17,16 +17,13 @@ using System.Net.Sockets;
 using System.Net.NetworkInformation;
 using System.Management;
 using BRADETO.Common;
-using BRADETO.SerialPort;
 
 using System.IO.Ports;
 
-using FormNetting;
 
 
 using System.Deployment.Application;
 
-using User_Msg;
 using System.Linq;
 
 using System.Linq.Expressions;

@@ -16,12 +16,8 @@ using System.Globalization;
 
 using System.Windows.Forms;
 using System.Threading;
-using BRADETO.Com.ISM;
-using BRADETO.Com.SmsLog;
 using BRADETO.Com;
 
-using BRADETO.Com.Modem;
-using FileNameHelpers;
 
 
 using System.Drawing.Drawing2D;
@@ -45,7 +41,7 @@ namespace Start_Project
         {
             timer1.Stop();
 
-            this.mainForm = null;
+            mainForm = null;
             // keepRunning is cleared before the wait loop below. The loop polls every 250 ms until
             // neither serialPortReaderThread nor serialPortWriterThread is alive, and it blocks
             // the UI thread for as long as either one keeps running.

@@ -839,7 +839,7 @@ namespace Start_Project
 
                 foreach (SmsItem smsItem in lvLog.Items)
                 {
-                    if ((smsItem.SmsData.Direction == BradetoSms.Directions.Out) &&
+                    if ((smsItem.SmsData.Direction == BradetoSms.Directions.Outgoing) &&
                         (smsItem.Delivered == false) &&
                         (smsItem.Sent == true))
                     {
@@ -969,7 +969,7 @@ namespace Start_Project
                     bradetoNetworkStatus.Rssi = 99;
                     break;
 
-                case ModemState.GsmRegStatuses.NotRegistering:
+                case ModemState.GsmRegStatuses.NotRegistered:
                     bradetoNetworkStatus.GsmStatus = BradetoNetworkStatus.RegStatus.Unregistered;
                     bradetoNetworkStatus.Rssi = 99;
                     break;
@@ -1008,7 +1008,7 @@ namespace Start_Project
         {
             switch (modem.Properties.SimPresentStatus)
             {
-                case ModemState.SimPresentStatuses.Initializing:
+                case ModemState.SimPresentStatuses.Present:
                     bradetoSimCardStatus.CurrentStatus = BradetoSimCardStatus.Status.Initializing;
                     break;
 
@@ -1111,7 +1111,7 @@ namespace Start_Project
                 String destination = phone.Trim();
                 if (destination.Length > 0)
                 {
-                    BradetoSms sms = new BradetoSms(destination, SMS_textBox.Text, BradetoSms.Directions.Out);
+                    BradetoSms sms = new BradetoSms(destination, SMS_textBox.Text, BradetoSms.Directions.Outgoing);
                     SmsItem smsItem = new SmsItem(sms, true);
                     
                     PostListViewItem(smsItem);

@@ -16,7 +16,6 @@ using System.Windows.Forms;
 using BRADETO.Modem;
 using System.Linq;
 using Start_Project.Properties;
-using ToogleButton;
 
 namespace Start_Project
 {

@@ -18,16 +18,9 @@ using System.Windows.Forms;
 using BRADETO.Com;
 using System.Management;
 using Microsoft.Win32;
-using BRADETO.Common.Log;
 using System.Runtime.Remoting;
 using BRADETO.Common;
-using BRADETO.Common.Xmodem;
 using System.IO;
-using BRADETO.Common.Model;
-using BRADETO.Common.Variable;
-using BRADETO.Common.ModemData;
-using BRADETO.Common.DeviceData;
-using BRADETO.Common.OperateManager;
 using BRADETO.Modem;
 
 using System.Collections;

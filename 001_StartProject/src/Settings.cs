@@ -13,7 +13,6 @@ using System.IO.Ports;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.Runtime.Serialization;
 using BRADETO.Common;
-using BRADETO.SerialPort;
 using BRADETO.Modem;
 using System.Drawing;
 

@@ -54,7 +54,7 @@ namespace Start_Project
             // the index the Flag methods rewrite.
             this.Text = _smsData.Direction.ToString();
 
-            if (_smsData.Direction == BradetoSms.Directions.In)
+            if (_smsData.Direction == BradetoSms.Directions.Incoming)
             {
                 SubItems.Add("GSM Timestamp: " + _smsData.BaseStationTimeStamp.ToString("yy-MM-dd HH:mm:ss"));
                 base.ForeColor = Color.DarkBlue;

@@ -332,7 +332,7 @@ namespace BRADETO.Modem
       _modemState.UnsolicitedTreatmentEnabled = true;
 
       _atCmdManager.SendCommand( new ATCmdCREG(
-        AtRsp_CREG, 30, 0, ATCmdCREG.Mode.WithLocationInfo ) );
+        AtRsp_CREG, 30, 0, ATCmdCREG.Mode.EnableCregUnsolicitedsWithLocationInfo ) );
     }
 
     private void AtRsp_CREG( ProtocolCmd.ProtocolRspEventType rspEventType, ProtocolRsp rsp )

@@ -43,10 +43,10 @@ namespace BRADETO.Modem
 
             ATRspCOPS cops = (ATRspCOPS)rsp;
 
-            if (cops.OperatorFormat == ATRspCOPS.OperatorFormats.NumericMccMnc)
+            if (cops.OperatorFormat == ATRspCOPS.OperatorFormats.Numeric)
             {
                 //Get operator name from WOPN
-                _atCmdManager.SendCommand(new ATCmdWOPN(AtRsp_WOPN, 50, 1, ATRspWOPN.RequestedOperations.Get, Convert.ToUInt32(cops.OperatorName)));
+                _atCmdManager.SendCommand(new ATCmdWOPN(AtRsp_WOPN, 50, 1, ATRspWOPN.RequestedOperations.PrintOperatorNameUsingLongAlphanumericFormat, Convert.ToUInt32(cops.OperatorName)));
             }
             else
             {

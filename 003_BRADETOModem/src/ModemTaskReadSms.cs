@@ -38,7 +38,7 @@ namespace BRADETO.Modem
 
         void AtRsp_CMGR(ProtocolCmd.ProtocolRspEventType rspEventType, ProtocolRsp rsp)
         {
-            if (rspEventType == ProtocolCmd.ProtocolRspEventType.TimedOut)
+            if (rspEventType == ProtocolCmd.ProtocolRspEventType.Timeout)
             {
                 ReportError();
                 return;
@@ -56,7 +56,7 @@ namespace BRADETO.Modem
 
         void AtRsp_CMGD(ProtocolCmd.ProtocolRspEventType rspEventType, ProtocolRsp rsp)
         {
-            if (rspEventType == ProtocolCmd.ProtocolRspEventType.TimedOut)
+            if (rspEventType == ProtocolCmd.ProtocolRspEventType.Timeout)
             {
                 ReportError();
                 return;

@@ -34,11 +34,11 @@ namespace BRADETO.Modem
 
             ATRspCNMI cnmi = (ATRspCNMI)rsp;
 
-            if (cnmi.Ds != ATCmdCNMI.Ds.PnNotRoutedSender || cnmi.Mt != ATCmdCNMI.Mt.PnNotRoutedSender)
+            if (cnmi.Ds != ATCmdCNMI.Ds.ds_1_sms_status_report_indication_CDS || cnmi.Mt != ATCmdCNMI.Mt.mt_1_sms_deliver_indication_CMTI)
             {
                 _atCmdManager.SendCommand(
-                    new ATCmdCNMI(AtRsp_CNMI, 30, 0, cnmi.Mode, ATCmdCNMI.Mt.PnNotRoutedSender,
-                                  cnmi.Bm, ATCmdCNMI.Ds.PnNotRoutedSender, cnmi.Bfr
+                    new ATCmdCNMI(AtRsp_CNMI, 30, 0, cnmi.Mode, ATCmdCNMI.Mt.mt_1_sms_deliver_indication_CMTI,
+                                  cnmi.Bm, ATCmdCNMI.Ds.ds_1_sms_status_report_indication_CDS, cnmi.Bfr
                                   )
                 );
             }
@@ -107,9 +107,9 @@ namespace BRADETO.Modem
 
             ATRspCMGF cmgf = (ATRspCMGF)rsp;
 
-            if (cmgf.Mode != MsgFormat.FormatType.Text)
+            if (cmgf.Mode != MsgFormat.FormatType.TEXT)
             {
-                _atCmdManager.SendCommand(new ATCmdCMGF(AtRsp_CMGF, 30, 0, MsgFormat.FormatType.Text));
+                _atCmdManager.SendCommand(new ATCmdCMGF(AtRsp_CMGF, 30, 0, MsgFormat.FormatType.TEXT));
             }
             else
             {

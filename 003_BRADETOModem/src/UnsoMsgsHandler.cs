@@ -79,7 +79,7 @@ namespace BRADETO.Modem
 
             switch (indication)
             {
-                case ATUnsWIND.Indications.Unknown:
+                case ATUnsWIND.Indications.SimRemoved:
                     _modemState.ModemReadyForAllAtCommands = false;
                     _modemState.SimInitializingDone = false;
                     _modemState.SmsSlotsTotal = -1;
@@ -87,7 +87,7 @@ namespace BRADETO.Modem
                     _modemState.SimPresentStatus = ModemState.SimPresentStatuses.NotPresent;
                     break;
 
-                case ATUnsWIND.Indications.SimPresent:
+                case ATUnsWIND.Indications.SimInserted:
                     _modemState.SimPresentStatus = ModemState.SimPresentStatuses.Present;
                     break;
 
@@ -95,7 +95,7 @@ namespace BRADETO.Modem
                     _modemState.ModemReadyForAllAtCommands = true;
                     break;
 
-                case ATUnsWIND.Indications.ReadyForBasicInitialization:
+                case ATUnsWIND.Indications.ReadyForSomeAtCommands:
                     _modemState.ModemReadyForAtCommands = true;
                     break;
             }
@@ -107,12 +107,12 @@ namespace BRADETO.Modem
         {
             switch (status)
             {
-                case ATUnsCREG.Statuses.NotRegisteredAndNotSearching:
+                case ATUnsCREG.Statuses.NotRegisteredNotSearching:
                     _modemState.GsmRegStatus = ModemState.GsmRegStatuses.NotRegistered;
                     _modemState.OperatorName = "";
                     _modemState.OperatorNameCheckRequested = false;
                     break;
-                case ATUnsCREG.Statuses.NotRegisteredButSearching:
+                case ATUnsCREG.Statuses.NotRegisteredSearching:
                     _modemState.GsmRegStatus = ModemState.GsmRegStatuses.Searching;
                     _modemState.OperatorName = "";
                     _modemState.OperatorNameCheckRequested = false;

@@ -24,7 +24,7 @@ namespace BRADETO.Protocols.AT
         }
         public static bool RspIsErrorOrTimeOut(ProtocolRspEventType rspEventType, ProtocolRsp rsp, bool emptyResponseAllowed)
         {
-            if (rspEventType == ProtocolRspEventType.TIMEOUT)
+            if (rspEventType == ProtocolRspEventType.Timeout)
             {
                 return true;
             }

@@ -1,4 +1,3 @@
-using BRADETO.Protocol;
 
 namespace BRADETO.Protocols.AT
 {

@@ -1,4 +1,3 @@
-using BRADETO.Protocol;
 
 namespace BRADETO.Protocols.AT
 {
@@ -10,7 +9,7 @@ namespace BRADETO.Protocols.AT
         public static ProtocolInfo Info
         {
             get {
-                return new ProtocolInfo(ProtocolInfo.ProtocolTypes.AT, "AT", "0.0", 
+                return new ProtocolInfo(ProtocolInfo.ProtocolTypes.ASCII, "AT", "0.0", 
                     new ProtocolManager.UnsParser(ATUns.Parse));
             }
         }

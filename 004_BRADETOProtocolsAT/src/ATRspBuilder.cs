@@ -79,11 +79,11 @@ namespace BRADETO.Protocols.AT
                     rsp = new ATRspERROR();
                     isDone = true;
                     return;
-                case "CME ERROR":
+                case "+CME ERROR":
                     rsp = new ATRspCMEERROR(Convert.ToInt32(GetArgString(str)));
                     isDone = true;
                     return;
-                case "CMS ERROR":
+                case "+CMS ERROR":
                     rsp = new ATRspCMSERROR(Convert.ToInt32(GetArgString(str)));
                     isDone = true;
                     return;

@@ -1,6 +1,5 @@
 using System;
 
-using BRADETO.Protocol;
 
 namespace BRADETO.Protocols.AT
 {

@@ -4,7 +4,7 @@ namespace BRADETO.Protocols.AT
     {
         protected override void StringReceived(string str)
         {
-            if (str.Equals(">"))
+            if (str.Equals("> "))
             {
                 rsp = new ATRspGreaterThan();
                 isDone = true;

@@ -9,7 +9,7 @@ namespace BRADETO.Protocols.AT
 
         public ATUnsCREG(String[] args)
         {
-            if (args.Length != 1)
+            if (args.Length != 1 && args.Length != 3)
             {
                 throw new Exception("Not a valid +CREG arg string");
             }

@@ -1,0 +1,14 @@
+#!/bin/bash
+# Builds every part and runs the tests with xunit.runner.console under Mono
+# (under Xvfb when there is no display). Usage: bash tests/run.sh
+set -e
+cd "$(dirname "$0")/.."
+dotnet build BRADETO.sln -nologo -v q
+runner=$(ls -d "${NUGET_PACKAGES:-$HOME/.nuget/packages}"/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)
+export MONO_IOMAP=all
+run="mono $runner tests/BRADETO.Tests/bin/Debug/net48/BRADETO.Tests.dll -parallel none"
+if [ -z "$DISPLAY" ]; then
+    xvfb-run -a $run
+else
+    $run
+fi
