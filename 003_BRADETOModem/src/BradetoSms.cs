@@ -187,6 +187,7 @@ namespace BRADETO.Modem
             _creationOfThisSmsObjectTimeStamp = (DateTime)info.GetValue("creationOfThisSmsObjectTimeStamp", typeof(DateTime));
             _direction = (Directions) info.GetValue("direction", typeof(Directions));
             _imsi = (string)info.GetValue("imsi", typeof(String));
+            _baseStationTimeStampNotSet = info.GetBoolean("baseStationTimeStampNotSet");
         }
 
 
@@ -199,6 +200,7 @@ namespace BRADETO.Modem
             info.AddValue("creationOfThisSmsObjectTimeStamp", _creationOfThisSmsObjectTimeStamp);
             info.AddValue("direction", _direction);
             info.AddValue("imsi", _imsi);
+            info.AddValue("baseStationTimeStampNotSet", _baseStationTimeStampNotSet);
         }
     }
 

@@ -22,8 +22,12 @@ namespace BRADETO.Modem
             _modemState.RequestUsage();
             if (_modemState.Connected)
                 if (_modemState.InUseBy == null)
-                    if(Started())
-                        _modemState.InUseBy = this;
+                {
+                    // In use before the command goes out: its reply chain may end before Started() returns.
+                    _modemState.InUseBy = this;
+                    if (!Started())
+                        _modemState.InUseBy = null;
+                }
             _modemState.Release();
         }
 

@@ -49,9 +49,10 @@ namespace BRADETO.Modem
                 ATRspCMGR cmgr = (ATRspCMGR)rsp;
                 _modemState.IncomingSmsQueue.AddLast(BradetoSms.Create(cmgr.Sms, BradetoSms.Directions.Incoming, _modemState.Imsi));
                 _numSmsLeftToRead--;
+                _atCmdManager.SendCommand(new ATCmdCMGD(AtRsp_CMGD, 200, 0, _currentSmsIndex));
             }
-            
-            _atCmdManager.SendCommand(new ATCmdCMGD(AtRsp_CMGD, 200, 0, _currentSmsIndex));
+            else
+                AtRsp_CMGD(rspEventType, rsp); // nothing read: keep the slot, go on to the next
         }
 
         void AtRsp_CMGD(ProtocolCmd.ProtocolRspEventType rspEventType, ProtocolRsp rsp)

@@ -44,7 +44,7 @@ namespace BRADETO.Protocols.AT
                         string dateString = timestamp.Substring(0, 8);
                         Int16 tz = Convert.ToInt16(timestamp.Substring(8, 3));
                         TimeSpan ts = new TimeSpan(0, tz * 15, 0);
-                        timeStamp = DateTime.Parse(day + " " + dateString).Subtract(ts).ToLocalTime();
+                        timeStamp = DateTime.ParseExact(day + " " + dateString, "yy-MM-dd HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture).Subtract(ts).ToLocalTime();
 
                         awaitingText = true;
                         rsp = new ATRspCMGR(stat, new SMS(phone, "", timeStamp));

@@ -61,10 +61,10 @@ namespace BRADETO.Protocols.AT
             int gmtOffset = Convert.ToInt16(date.Substring(8, 3));
 
             // Creates a datetime representing date & time in specified fields of dateTime object
-            DateTime leCodeFurtadoDateTime = DateTime.Parse(convDate + " " + time);
+            DateTime leCodeFurtadoDateTime = DateTime.ParseExact(convDate + " " + time, "yy-MM-dd HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture);
 
             // Executes GMT conversions and adjustments to Localtime
-            DateTime rta = leCodeFurtadoDateTime.Subtract(new TimeSpan(gmtOffset / 4, 0, 0)).ToLocalTime();
+            DateTime rta = leCodeFurtadoDateTime.Subtract(new TimeSpan(0, gmtOffset * 15, 0)).ToLocalTime();
 
             // Returns the time in local time zone
             return rta;
