@@ -1,0 +1,101 @@
+using System;
+using System.IO;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+
+namespace BRADETO.Tests
+{
+    /// <summary>
+    /// Runs a window as its program's Main does, with Application.Run on a UI thread of its own, in a
+    /// fresh working folder (where the window keeps settings.osl and logfile.txt).
+    /// </summary>
+    class WindowHost<T> : IDisposable where T : Form
+    {
+        public T Form;
+        public readonly string Folder;
+        readonly Thread _ui;
+
+        public WindowHost(Func<T> create)
+        {
+            Folder = Path.Combine(Path.GetTempPath(), "bradeto-test-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(Folder);
+            Directory.SetCurrentDirectory(Folder);
+            ManualResetEvent shown = new ManualResetEvent(false);
+            _ui = new Thread(() =>
+            {
+                Form = create();
+                Form.Shown += (s, e) => shown.Set();
+                Application.Run(Form);
+            });
+            _ui.SetApartmentState(ApartmentState.STA);
+            _ui.Start();
+            Assert.True(shown.WaitOne(60000), "the window did not open");
+        }
+
+        /// <summary>Runs f on the window's UI thread.</summary>
+        public R Do<R>(Func<R> f)
+        {
+            return (R)Form.Invoke(f);
+        }
+
+        public void Do(Action a)
+        {
+            Form.Invoke(a);
+        }
+
+        /// <summary>A member of the window (its controls are private fields).</summary>
+        public object this[string name]
+        {
+            get
+            {
+                FieldInfo field = typeof(T).GetField(name, BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic);
+                return field.GetValue(field.IsStatic ? null : Form);
+            }
+        }
+
+        public C Control<C>(string name) where C : class
+        {
+            return (C)this[name];
+        }
+
+        /// <summary>Waits until the condition, read on the UI thread, holds.</summary>
+        public void WaitFor(Func<bool> condition, int seconds, string what)
+        {
+            DateTime end = DateTime.Now.AddSeconds(seconds);
+            while (!Do(condition))
+            {
+                Assert.True(DateTime.Now < end, "timed out waiting for " + what);
+                Thread.Sleep(100);
+            }
+        }
+
+        /// <summary>
+        /// The window's modem threads live on in this process after the window closes (in the
+        /// program the process ends with it): stop them calling the closed window.
+        /// </summary>
+        void DetachModem()
+        {
+            FieldInfo modem = typeof(T).GetField("modem", BindingFlags.Instance | BindingFlags.NonPublic);
+            if (modem == null)
+                return;
+            object events = ((BRADETO.Modem.BradetoModem)modem.GetValue(Form)).Events;
+            foreach (FieldInfo field in events.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic))
+                if (field.FieldType == typeof(Action))
+                    field.SetValue(events, null);
+        }
+
+        public bool Closed
+        {
+            get { return !_ui.IsAlive; }
+        }
+
+        public void Dispose()
+        {
+            if (_ui.IsAlive)
+                Form.BeginInvoke(new Action(() => { DetachModem(); Form.Close(); }));
+            Assert.True(_ui.Join(60000), "the window did not close");
+        }
+    }
+}
