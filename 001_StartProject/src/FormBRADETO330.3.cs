@@ -13,7 +13,6 @@ using System.IO.Ports;
 using System.Windows.Forms;
 using System.Threading;
 using System.Collections.Generic;
-using BRADETO.Common;
 using Microsoft.Win32;
 
 namespace Start_Project

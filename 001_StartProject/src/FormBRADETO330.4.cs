@@ -13,7 +13,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using System.Drawing.Printing;
 using System.IO.Ports;
-using BRADETO.Common;
 
 namespace Start_Project
 {

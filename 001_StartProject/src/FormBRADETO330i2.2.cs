@@ -567,7 +567,7 @@ namespace Start_Project
                         if (Save_All_CFG)
                         {
                             Save_All_CFG = false;
-                            string appendfile_name = FileName_Text.Text + ".txt";
+                            string appendfile_name = FileName_Text_Save.Text + ".txt";
 
                             if (File.Exists(appendfile_name))
                             {
@@ -668,9 +668,9 @@ namespace Start_Project
 
                                 if (String.Compare(response, 0, "AT!GSM=AT+WMBS= ", 0, 6, StringComparison.OrdinalIgnoreCase) == 0)
                                 {
-                                        appendfile_name = FileName_Text.Text + ".txt";
+                                        appendfile_name = FileName_Text_Save.Text + ".txt";
 
-                                        // The first saved line creates FileName_Text + ".txt" and
+                                        // The first saved line creates FileName_Text_Save + ".txt" and
                                         // later lines are appended to it.
                                         if (!File.Exists(appendfile_name))
                                         {
@@ -709,7 +709,7 @@ namespace Start_Project
                                     if (response.Substring(0, 3) != "ISM" && response.Substring(0, 2) != "MG")
                                         decoded_response = "CFG" + decoded_response;
 
-                                    appendfile_name = FileName_Text.Text + ".txt";
+                                    appendfile_name = FileName_Text_Save.Text + ".txt";
 
                                     if (!File.Exists(appendfile_name))
                                     {
@@ -872,7 +872,7 @@ namespace Start_Project
                                         if (Save_All_CFG)
                                         {
                                             Save_All_CFG = false;
-                                            appendfile_name = FileName_Text.Text + ".txt";
+                                            appendfile_name = FileName_Text_Save.Text + ".txt";
 
                                             if (File.Exists(appendfile_name))
                                             {

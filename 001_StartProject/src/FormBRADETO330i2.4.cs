@@ -935,7 +935,7 @@ namespace Start_Project
 					while(responseQueue.Count>0) responseQueue.Dequeue();
 					passSent=false;//Write action is finish
 					if(readingParameters > 0) readingParameters--;
-					writeButtonIsm.Enabled = true;
+					writeButtonChannel.Enabled = true;
 
 					if( (tabControl1.SelectedTab != TabSave) && (tabControl1.SelectedTab != Tabload) )
 						tabControl1.SelectedTab = ISM;

@@ -136,10 +136,10 @@ namespace Start_Project
                 {
 
                     // An empty ID is allowed and produces "CFGNG=" with no digits; any length
-                    // other than 0 or 8 is refused.
-                    if ((NetworkGuard_ID_Text.Text.Length != 8) && (NetworkGuard_ID_Text.Text.Length != 0))
+                    // other than 0 or 6 is refused.
+                    if ((NetworkGuard_ID_Text.Text.Length != 6) && (NetworkGuard_ID_Text.Text.Length != 0))
                     {
-                        MessageBox.Show("The ID must be 8 digits!", "Writing Parameters", MessageBoxButtons.OK);
+                        MessageBox.Show("The ID must be 6 digits!", "Writing Parameters", MessageBoxButtons.OK);
                         return;
                     }
                     SMS_label1.Text = "SMS 1/1";
@@ -382,11 +382,11 @@ namespace Start_Project
                     // attention mode instead.
                     if (RecIndex.SelectedIndex < 96)
                     {
-                        // The text "Network Devices Alarms" is sent as "TAG". Non-empty text gets
+                        // The text "Network routers" is sent as "TAG". Non-empty text gets
                         // a '#' prefix when broadcast is checked, or '_' otherwise. Empty text
                         // clears the broadcast box instead.
                         String tmpAlarmString = atnTextBox.Text.Trim();
-                        if (tmpAlarmString == "Network Devices Alarms")
+                        if (tmpAlarmString == "Network routers")
                             tmpAlarmString = "TAG";
 
                         if (tmpAlarmString != "")
@@ -599,10 +599,10 @@ namespace Start_Project
                             }
 
                             // Format 7 sends the user text after a ':' marker, with the length
-                            // counting only the text, e.g. "Door" on row 1 gives "T0104:Door".
+                            // counting the marker too, e.g. "Door" on row 1 gives "T0105:Door".
                             if (comboBoxAll[i].SelectedIndex == 7)
                             {
-                                msgLenth = textBoxAll2[i].TextLength;
+                                msgLenth = textBoxAll2[i].TextLength + 1;
                                 if ((msgLenth + CommadString.Length) < 155)
                                 {
                                     CommadString += "T" + i.ToString("00") + msgLenth.ToString("00") + ":" + textBoxAll2[i].Text;
@@ -618,7 +618,7 @@ namespace Start_Project
                             // Format 6 sends the user text without the marker. For any other
                             // format, the combo index itself is sent as a one-character T field,
                             // e.g. format 3 on row 2 gives "T02013".
-                            if (comboBoxAll[i].SelectedIndex == 6)
+                            else if (comboBoxAll[i].SelectedIndex == 6)
                             {
                                 msgLenth = textBoxAll2[i].TextLength;
                                 if ((msgLenth + CommadString.Length) < 155)
@@ -872,10 +872,10 @@ namespace Start_Project
                         switch (RecIndex.SelectedIndex)
                         {
                             case 0:
-                                CMD += "UN?";
+                                CMD += "00?";
                                 break;
                             case 96:
-                                CMD += "TA?";
+                                CMD += "IL?";
                                 break;
                             case 97:
                                 CMD += "PB?";
