@@ -5,10 +5,13 @@ set -e
 cd "$(dirname "$0")/.."
 dotnet build BRADETO.sln -nologo -v q
 runner=$(ls -d "${NUGET_PACKAGES:-$HOME/.nuget/packages}"/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)
+# The stand-in devices answer on pseudo-terminals: the shim lets Mono's SerialPort open them.
+shim=$(mktemp -d)/ptyioctl.so
+cc -shared -fPIC -o "$shim" stubs/serial/ptyioctl.c -ldl
 export MONO_IOMAP=all
 run="mono $runner tests/BRADETO.Tests/bin/Debug/net48/BRADETO.Tests.dll -parallel none"
 if [ -z "$DISPLAY" ]; then
-    xvfb-run -a $run
+    xvfb-run -a env LD_PRELOAD=$shim $run
 else
-    $run
+    LD_PRELOAD=$shim $run
 fi

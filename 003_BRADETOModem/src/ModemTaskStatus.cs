@@ -53,8 +53,8 @@ namespace BRADETO.Modem
             }
 
             ATRspCSQ csq = (ATRspCSQ)rsp;
-            _modemState.CsqRssi = csq.Rssi;
             _modemState.CsqBer = csq.Ber;
+            _modemState.CsqRssi = csq.Rssi; // its event shows both
 
             if(_modemState.SimInitializingDone)
                 if (_modemState.GsmRegStatus == ModemState.GsmRegStatuses.Registered || _modemState.GsmRegStatus == ModemState.GsmRegStatuses.Roaming)
