@@ -80,10 +80,37 @@ namespace BRADETO.Tests
             FieldInfo modem = typeof(T).GetField("modem", BindingFlags.Instance | BindingFlags.NonPublic);
             if (modem == null)
                 return;
-            object events = ((BRADETO.Modem.BradetoModem)modem.GetValue(Form)).Events;
+            BRADETO.Modem.BradetoModem bradetoModem = (BRADETO.Modem.BradetoModem)modem.GetValue(Form);
+            object events = bradetoModem.Events;
             foreach (FieldInfo field in events.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic))
                 if (field.FieldType == typeof(Action))
                     field.SetValue(events, null);
+            // A connected modem's port threads would go on writing to a stand-in that is gone.
+            if (bradetoModem.Properties.Connected)
+                bradetoModem.Disconnect();
+        }
+
+        /// <summary>
+        /// Waits for a message box (or any other modal form) on the window's thread, closes it and
+        /// returns its message.
+        /// </summary>
+        public string CloseMessageBox(int seconds)
+        {
+            Form box = null;
+            WaitFor(() =>
+            {
+                foreach (Form f in Application.OpenForms)
+                    if (f != Form && f.Visible)
+                        box = f;
+                return box != null;
+            }, seconds, "a message box");
+            return Do(() =>
+            {
+                FieldInfo text = box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+                string message = text != null ? (string)text.GetValue(box) : box.Text;
+                box.Close();
+                return message;
+            });
         }
 
         public bool Closed
@@ -94,7 +121,13 @@ namespace BRADETO.Tests
         public void Dispose()
         {
             if (_ui.IsAlive)
+            {
+                // Let a port scan in flight end before the window goes: its result is handed to the
+                // window, and in this process (unlike the program's) nothing ends with the window.
+                Do(() => ((System.Windows.Forms.Timer)this["timer1"]).Stop());
+                Thread.Sleep(1500);
                 Form.BeginInvoke(new Action(() => { DetachModem(); Form.Close(); }));
+            }
             Assert.True(_ui.Join(60000), "the window did not close");
         }
     }
