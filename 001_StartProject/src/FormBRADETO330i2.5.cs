@@ -109,8 +109,8 @@ namespace Start_Project
 
             // Entries still marked Pending are dropped so that only settled items reach the saved
             // log. Every lvLog item is expected to be an SmsItem, because the cast here would fail
-            // otherwise.
-            foreach (ListViewItem item in this.lvLog.Items)
+            // otherwise. A copy of the rows is walked, since rows are removed on the way.
+            foreach (ListViewItem item in new System.Collections.ArrayList(this.lvLog.Items))
             {
                 if (((SmsItem)item).Pending)
                 {

@@ -889,8 +889,7 @@ namespace Start_Project
         
         /// <summary>
         /// Each sent message becomes a new list entry flagged as sent, which makes it a candidate
-        /// for later delivery reports. The relay receives the SmsItem text, while the log receives
-        /// the BradetoSms text.
+        /// for later delivery reports. The relay and the log both receive the BradetoSms text.
         /// </summary>
         private void event_modem_SentSmsQueueEmptyChanged()
         {
@@ -901,7 +900,7 @@ namespace Start_Project
 
                 SmsItem smsItem = new SmsItem(sms);
                 smsItem.FlagAsSent();
-                UdpSend(smsItem.ToString());
+                UdpSend(sms.ToString());
                 LogWriter.WriteLine(sms.ToString());
                 LogWriter.Flush();
                 PostListViewItem(smsItem);
@@ -920,7 +919,7 @@ namespace Start_Project
 
                 SmsItem smsItem = new SmsItem(sms);
 
-                UdpSend(smsItem.ToString());
+                UdpSend(sms.ToString());
                 LogWriter.WriteLine(sms.ToString());
                 LogWriter.Flush();
                 PostListViewItem(smsItem);

@@ -1121,7 +1121,8 @@ namespace Start_Project
             // As with clearing the selection, only this latest clear remains undoable.
             deletionList.Clear();
             
-            foreach (ListViewItem item in lvLog.Items)
+            // A copy of the rows is walked, since rows are removed on the way.
+            foreach (ListViewItem item in new System.Collections.ArrayList(lvLog.Items))
             {
                 if (item != null)
                 {

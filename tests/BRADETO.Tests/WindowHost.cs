@@ -92,9 +92,10 @@ namespace BRADETO.Tests
 
         /// <summary>
         /// Waits for a message box (or any other modal form) on the window's thread, closes it and
-        /// returns its message.
+        /// returns its message. With an answer, the box's button of that text (e.g. "Yes") is clicked
+        /// instead of closing it.
         /// </summary>
-        public string CloseMessageBox(int seconds)
+        public string CloseMessageBox(int seconds, string answer = null)
         {
             Form box = null;
             WaitFor(() =>
@@ -108,7 +109,15 @@ namespace BRADETO.Tests
             {
                 FieldInfo text = box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
                 string message = text != null ? (string)text.GetValue(box) : box.Text;
-                box.Close();
+                Button button = null;
+                foreach (Control c in box.Controls)
+                    if (c is Button && c.Text.Replace("&", "") == answer)
+                        button = (Button)c;
+                Assert.True(answer == null || button != null, "no button \"" + answer + "\" in the box: " + message);
+                if (button != null)
+                    button.PerformClick();
+                else
+                    box.Close();
                 return message;
             });
         }
@@ -125,7 +134,7 @@ namespace BRADETO.Tests
                 // Let a port scan in flight end before the window goes: its result is handed to the
                 // window, and in this process (unlike the program's) nothing ends with the window.
                 Do(() => ((System.Windows.Forms.Timer)this["timer1"]).Stop());
-                Thread.Sleep(1500);
+                Thread.Sleep(2500);
                 Form.BeginInvoke(new Action(() => { DetachModem(); Form.Close(); }));
             }
             Assert.True(_ui.Join(60000), "the window did not close");
