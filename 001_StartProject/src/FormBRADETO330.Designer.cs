@@ -437,6 +437,12 @@ namespace Start_Project
             // Command_text
             // 
             this.Command_text.FormattingEnabled = true;
+            this.Command_text.Items.AddRange(new object[] {
+            "MN?",
+            "00?",
+            "01?",
+            "LB?",
+            "SD?"});
             this.Command_text.Location = new System.Drawing.Point(40, 22);
             this.Command_text.Name = "Command_text";
             this.Command_text.Size = new System.Drawing.Size(180, 21);

@@ -749,14 +749,14 @@ namespace Start_Project
                                         // the next one.
                                         if (passSent)
                                         {
-                                            textBox1.AppendText(">The password that you have entered \"" + commandCollection[0] + "\" is wrong!");
+                                            textBox1.AppendText(">The password that you have entered \"" + commandCollection[0] + "\" is wrong!\r\n");
                                             commandCollection.RemoveAt(0);
                                             commandSent = false;
                                             passSent = false;
                                         }
                                         else
                                         {
-                                            textBox1.AppendText(">Error with: \"" + commandCollection[0] + "\" (command or parameter(s) not supported by unit.)");
+                                            textBox1.AppendText(">Error with: \"" + commandCollection[0] + "\" (command or parameter(s) not supported by unit.)\r\n");
                                             commandCollection.RemoveAt(0);
                                             commandSent = false;
                                             readingParameters = false;
