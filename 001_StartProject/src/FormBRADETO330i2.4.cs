@@ -82,7 +82,7 @@ namespace Start_Project
 				} 
 				else if ( string.Compare(s, 0, "AT:", 0, 3, StringComparison.OrdinalIgnoreCase) == 0 ) 
 				{
-					MaxResetTimeCombo.Text = s.Remove(0,3);
+					MaxResetTimeCombo.Value = Convert.ToDecimal(s.Remove(0,3));
 					readingSpecialParameters=false;
 					tabControl1.SelectedTab = General;
 				} 
@@ -854,10 +854,11 @@ namespace Start_Project
 					}
 					
 					// A whitelist reply with no rows selected first empties the list, while other
-					// list replies append to what is shown.
+					// list replies append to what is shown. A copy of the rows is walked, since rows
+					// are removed on the way.
 					if( (s.IndexOf("ISMWL:") > -1) && UID_List.SelectedItems.Count<1 )
 					{
-						foreach (ListViewItem IUItem in UID_List.Items)
+						foreach (ListViewItem IUItem in new System.Collections.ArrayList(UID_List.Items))
 						{
 							if (IUItem != null)
 								UID_List.Items.Remove(IUItem);

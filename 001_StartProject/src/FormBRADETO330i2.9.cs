@@ -243,7 +243,8 @@ namespace Start_Project
                     {
                         Command_Test1 = "ISMNF=0000";
                         ISM_HB_Intervall_Box.SelectedIndex = 0;
-                        foreach (ListViewItem item in UID_List.Items)
+                        // A copy of the rows is walked, since rows are removed on the way.
+                        foreach (ListViewItem item in new System.Collections.ArrayList(UID_List.Items))
                         {
                             if (item != null)
                             {
@@ -377,7 +378,8 @@ namespace Start_Project
             ISM_HB_Intervall_Box.SelectedIndex = 0;
             NG_En_Dis_Auto_Combo.SelectedIndex = 0;
             NG_En_Dis_checkBox.Checked = false;
-            foreach (ListViewItem item in UID_List.Items)
+            // A copy of the rows is walked, since rows are removed on the way.
+            foreach (ListViewItem item in new System.Collections.ArrayList(UID_List.Items))
             {
                 if (item != null)
                 {
@@ -627,10 +629,11 @@ namespace Start_Project
 
         private void Del_all_MenuItem_Click(object sender, System.EventArgs e)
         {
-            // Asks for confirmation, then removes all rows and refreshes the count label.
+            // Asks for confirmation, then removes all rows (walking a copy of them) and refreshes
+            // the count label.
             if (System.Windows.Forms.MessageBox.Show("All the Items will be deleted. \r\nAre you sure?", "Writing Parameters", MessageBoxButtons.YesNo) == DialogResult.Yes)
             {
-                foreach (ListViewItem item in UID_List.Items)
+                foreach (ListViewItem item in new System.Collections.ArrayList(UID_List.Items))
                 {
                     if (item != null)
                     {

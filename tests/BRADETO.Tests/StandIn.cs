@@ -15,6 +15,13 @@ namespace BRADETO.Tests
         public readonly string Link;
         public readonly string Folder;
         readonly Process _process;
+        readonly System.Text.StringBuilder _log = new System.Text.StringBuilder();
+
+        /// <summary>What the stand-in has logged so far (its stderr: each line it received and sent).</summary>
+        public string Log
+        {
+            get { lock (_log) return _log.ToString(); }
+        }
 
         public static string Repo
         {
@@ -41,7 +48,7 @@ namespace BRADETO.Tests
             info.EnvironmentVariables.Remove("LD_PRELOAD");
             _process = Process.Start(info);
             _process.OutputDataReceived += (s, e) => { };
-            _process.ErrorDataReceived += (s, e) => { };
+            _process.ErrorDataReceived += (s, e) => { if (e.Data != null) lock (_log) _log.AppendLine(e.Data); };
             _process.BeginOutputReadLine();
             _process.BeginErrorReadLine();
             for (int i = 0; i < 100 && !File.Exists(Link); i++)
@@ -49,10 +56,17 @@ namespace BRADETO.Tests
             Assert.True(File.Exists(Link), "the stand-in did not start: " + script);
         }
 
+        /// <summary>Sends the stand-in a signal by name (e.g. STOP: it goes silent; CONT: it goes on).</summary>
+        public void Signal(string name)
+        {
+            Process.Start("kill", "-" + name + " " + _process.Id).WaitForExit();
+        }
+
         public void Dispose()
         {
             if (!_process.HasExited)
             {
+                Signal("CONT");
                 Process.Start("kill", _process.Id.ToString()).WaitForExit();
                 _process.WaitForExit(10000);
             }
