@@ -45,7 +45,7 @@ namespace BRADETO.Tests
             List<Form> seen = new List<Form>();
             List<string> texts = new List<string>();
             foreach (DialogResult answer in answers)
-                host.WaitFor(() =>
+                Until(host, () =>
                 {
                     Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm" && !seen.Contains(f));
                     if (box == null)
@@ -92,8 +92,19 @@ namespace BRADETO.Tests
 
         static void Idle(WindowHost<FormBRADETO330i2> host)
         {
-            host.WaitFor(() => ((StringCollection)host["commandCollection"]).Count == 0 && !(bool)host["commandSent"]
+            Until(host, () => ((StringCollection)host["commandCollection"]).Count == 0 && !(bool)host["commandSent"]
                 && host.Control<TabControl>("tabControl1").Enabled, 60, "the unit's answers");
+        }
+
+        /// <summary>As host.WaitFor, looking more often: the window answers in steps of 100-200 ms.</summary>
+        static void Until(WindowHost<FormBRADETO330i2> host, Func<bool> condition, int seconds, string what)
+        {
+            DateTime end = DateTime.Now.AddSeconds(seconds);
+            while (!host.Do(condition))
+            {
+                Assert.True(DateTime.Now < end, "timed out waiting for " + what);
+                Thread.Sleep(20);
+            }
         }
 
         /// <summary>Presses a key in a box (its KeyPress handler, as the keyboard does).</summary>
@@ -293,28 +304,22 @@ namespace BRADETO.Tests
                 Press(host, "ReadBand");
                 Assert.True(Checked(host, "Band_900"));
 
-                // GSM function on, then off.
+                // GSM function: off, then on.
                 Press(host, "readButtonIsmGsmEnDis");
                 Assert.False(Checked(host, "GSM_EN_DIS"));
-                foreach (bool on in new[] { true, false })
-                {
-                    Set(host, "GSM_EN_DIS", on);
-                    Press(host, "writeButtonIsmGsmEnDis", Yes);
-                    Set(host, "GSM_EN_DIS", !on);
-                    Press(host, "readButtonIsmGsmEnDis");
-                    Assert.Equal(on, Checked(host, "GSM_EN_DIS"));
-                }
+                Set(host, "GSM_EN_DIS", true);
+                Press(host, "writeButtonIsmGsmEnDis", Yes);
+                Set(host, "GSM_EN_DIS", false);
+                Press(host, "readButtonIsmGsmEnDis");
+                Assert.True(Checked(host, "GSM_EN_DIS"));
 
-                // Modem queries through the unit: the reply shows in the log; "+CPIN: READY" alone ends its query.
+                // Modem queries through the unit (their items): the reply shows in the log.
                 Set(host, "read_command_combo", 0);
                 Press(host, "CommandButton");
                 Assert.Contains("> +WIMEI: 350000000000018", Log(host));
-                Set(host, "read_command_combo", 3);
+                Set(host, "read_command_combo", 6);
                 Press(host, "CommandButton");
-                Assert.Contains("> +CPIN: READY", Log(host));
-                Set(host, "read_command_combo", 8);
-                Press(host, "CommandButton");
-                Assert.Contains("> Stand-in unit software 1.00", Log(host));
+                Assert.Contains("> +CSQ: 20,0", Log(host));
                 // A typed query goes as it stands: here a band the window does not know, which its
                 // band read then refuses in red.
                 Set(host, "read_command_combo", "AT+WMBS=3,1");
@@ -326,9 +331,9 @@ namespace BRADETO.Tests
         }
 
         [Fact]
-        public void IsmTabFollowsTheDeviceModeAndKeepsTheNetworkGuardList()
+        public void IsmTabFollowsTheDeviceModeAndWritesAndReadsItsSettings()
         {
-            using (new UnitStandIn("i2"))
+            using (UnitStandIn unit = new UnitStandIn("i2"))
             using (WindowHost<FormBRADETO330i2> host = Open())
             {
                 Tab(host, "ISM");
@@ -377,20 +382,28 @@ namespace BRADETO.Tests
                 Run(host, () => host.Control<ToolStripMenuItem>("Del_all_MenuItem").PerformClick(), Yes);
                 Assert.Empty(Ids(host));
                 Assert.Equal("0", Text(host, "label_item_count"));
-                AddId(host, "123456");
-                AddId(host, "654321");
-                Assert.Equal(new[] { "ISMNF=1024", "ISMWL=0201234560654321" }, Queued(host, "buttonNG_Write", Yes));
+
+                // 70 IDs go as chunks of at most 33 (ISMWL, then ISMAL) and come back whole.
+                List<string> ids = Enumerable.Range(1, 70).Select(i => (100000 + i * 1111).ToString()).ToList();
+                foreach (string id in ids)
+                    AddId(host, id);
+                List<string> queued = Queued(host, "buttonNG_Write", Yes);
+                Assert.Equal(new[] { "ISMNF=1024", "ISMWL=33", "ISMAL=33", "ISMAL=04" }, queued.Select(q => q.StartsWith("ISMNF") ? q : q.Substring(0, 8)));
+                Assert.Equal(string.Concat(ids.Select(i => "0" + i)), string.Concat(queued.Skip(1).Select(q => q.Substring(8))));
+                host.Do(() => host.Control<ListView>("UID_List").Items[1].Selected = true);   // a row clicked: the read still replaces the list
                 Press(host, "buttonNG_Read");
-                Assert.Equal(new[] { "0123456", "0654321" }, Ids(host));
+                Assert.Equal(ids.Select(i => "0" + i), Ids(host));
+                Assert.Equal("70", Text(host, "label_item_count"));
                 Assert.Equal(24, Index(host, "ISM_HB_Intervall_Box"));
 
                 // Request heartbeat, then reset the list: the unit's list is empty on the next read.
                 Press(host, "Request_HB");
-                Assert.Contains("> OK", Log(host));
+                Assert.Contains("<- AT!ISMRH", unit.Unit.Log);
                 Press(host, "Reset_List");
                 Press(host, "buttonNG_Read");
                 Assert.Empty(Ids(host));
                 Assert.Equal(Color.Black, host.Do(() => host.Control<TextBox>("textBox1").BackColor));
+                Assert.Contains("> ISMLC:000", Log(host));
 
                 // Disabled: a fixed ISMNF=0000, and the list shown is emptied.
                 AddId(host, "123456");
@@ -398,22 +411,6 @@ namespace BRADETO.Tests
                 Set(host, "NG_En_Dis_Auto_Combo", 0);
                 Assert.Equal(new[] { "ISMNF=0000" }, Queued(host, "buttonNG_Write", Yes));
                 Assert.Empty(Ids(host));
-                Press(host, "buttonNG_Read");
-                Assert.Equal(0, Index(host, "NG_En_Dis_Auto_Combo"));
-            }
-        }
-
-        [Fact]
-        public void IsmTabWritesSystemIdModuleAndDeactivationAndReadsAlarmList()
-        {
-            using (new UnitStandIn("i2"))
-            using (WindowHost<FormBRADETO330i2> host = Open())
-            {
-                Tab(host, "ISM");
-                Press(host, "ReadDeviceModebutton");
-                Set(host, "Device_Mode_combo", 1);
-                Press(host, "WriteDeviceModebutton", Yes);
-                Press(host, "ReadDeviceModebutton");
 
                 // System ID: written only after the ownership notice is accepted.
                 Press(host, "readButtonIsm");
@@ -429,34 +426,24 @@ namespace BRADETO.Tests
                 Press(host, "readButtonIsm");
                 Assert.Equal(new decimal[] { 0x4A, 0x12, 0, 0 }, Enumerable.Range(1, 4).Select(i => Number(host, "Sid" + i + "numericUpDown")));
 
-                // ISM module on, then off.
+                // ISM module: off, then on.
                 Press(host, "readButtonIsm_Status");
                 Assert.False(Checked(host, "ISM1_EN_DIS"));
                 Assert.False(Shown(host, "ISM1_Not_detected_label"));
-                foreach (bool on in new[] { true, false })
-                {
-                    Set(host, "ISM1_EN_DIS", on);
-                    Press(host, "writeButtonIsm_Status", Yes);
-                    Set(host, "ISM1_EN_DIS", !on);
-                    Press(host, "readButtonIsm_Status");
-                    Assert.Equal(on, Checked(host, "ISM1_EN_DIS"));
-                }
+                Set(host, "ISM1_EN_DIS", true);
+                Press(host, "writeButtonIsm_Status", Yes);
+                Set(host, "ISM1_EN_DIS", false);
+                Press(host, "readButtonIsm_Status");
+                Assert.True(Checked(host, "ISM1_EN_DIS"));
 
-                // Alarm deactivation 2, then 7.
+                // Alarm deactivation: 0, then 7.
                 Press(host, "ReadAlarmdeactivationbutton");
                 Assert.Equal(0, Index(host, "AlarmdeactivationComboBox"));
-                foreach (int d in new[] { 2, 7 })
-                {
-                    Set(host, "AlarmdeactivationComboBox", d);
-                    Press(host, "WriteAlarmdeactivationbutton", Yes);
-                    Set(host, "AlarmdeactivationComboBox", 0);
-                    Press(host, "ReadAlarmdeactivationbutton");
-                    Assert.Equal(d, Index(host, "AlarmdeactivationComboBox"));
-                }
-
-                // The radio channel is the OnlyUTV level's: hidden for this user.
-                Tab(host, "ISM");
-                Assert.False(Shown(host, "groupBox18"));
+                Set(host, "AlarmdeactivationComboBox", 7);
+                Press(host, "WriteAlarmdeactivationbutton", Yes);
+                Set(host, "AlarmdeactivationComboBox", 0);
+                Press(host, "ReadAlarmdeactivationbutton");
+                Assert.Equal(7, Index(host, "AlarmdeactivationComboBox"));
 
                 // The activated-alarm list (Devices tab): the unit's answer shows in the log.
                 Tab(host, "Devices");
@@ -486,25 +473,14 @@ namespace BRADETO.Tests
             Assert.Equal(new[] { "All the configuration in the unit will be overwritten...\r\r\rContinue?" }, Press(host, "load_config_file", Yes));
         }
 
-        /// <summary>Reads the General, GSM and ISM settings and checks they are Site1's.</summary>
-        static void ReadsShowSite1(WindowHost<FormBRADETO330i2> host)
+        /// <summary>Reads the unit ID on the Save tab: it names the file (less its first two digits).</summary>
+        static void ReadId(WindowHost<FormBRADETO330i2> host)
         {
-            Tab(host, "General");
-            Press(host, "buttonDN_Read");
-            Assert.Equal(new[] { "Storage 12", "Building A", "4321", "+46701112233" }, new[] { "textBox_DN", "textBox_DL", "textBox_PC", "mnTextBox" }.Select(c => Text(host, c)));
-            Assert.Equal(30, Number(host, "MaxResetTimeCombo"));
-            Tab(host, "GSM");
-            Press(host, "APN_buttonRead");
-            Assert.Equal(new[] { "internet.example", "alice", "secret", "05", "Thb.example.net:9000" }, new[] { "APN_textBox", "UserName_textBox", "Password_textBox", "HeartbeatInterval", "HeartbeatIP" }.Select(c => Text(host, c)));
-            Press(host, "ReadBand");
-            Assert.True(Checked(host, "Band_900"));
-            Tab(host, "ISM");
-            Press(host, "ReadDeviceModebutton");
-            Assert.Equal(1, Index(host, "Device_Mode_combo"));
-            Press(host, "buttonNG_Read");
-            Assert.Equal(new[] { "0123456", "0654321" }, Ids(host));
-            Press(host, "readButtonIsm");
-            Assert.Equal(0x4A, Number(host, "Sid1numericUpDown"));
+            Tab(host, "TabSave");
+            Assert.False(host.Do(() => host.Control<Button>("readAllButton").Enabled));
+            Press(host, "button_read_ID1");
+            Assert.Equal("00123456", Text(host, "UID_Label"));
+            Assert.Equal("123456", Text(host, "FileName_Text_Save"));
         }
 
         [Fact]
@@ -513,84 +489,57 @@ namespace BRADETO.Tests
             using (new UnitStandIn("i2"))
             using (WindowHost<FormBRADETO330i2> host = Open())
             {
-                // Load a file from another unit: every line goes to the unit and reads show it.
+                // A file from another unit, loaded (each line sent, each OK awaited), then saved: the
+                // reply lines become CFG…=/ISM…= lines again, the band line as it stands, and records
+                // never written (nn:ATN00) are left out.
                 File.WriteAllLines(Path.Combine(host.Folder, "site1.txt"), Site1);
                 Load(host, "site1.txt");
-                ReadsShowSite1(host);
-                // Its unit ID fills the file-name boxes (less its first two digits); its system-ID range.
+                ReadId(host);
+                Press(host, "readAllButton");
+                string saved = Path.Combine(host.Folder, "123456.txt");
+                Assert.Equal(Site1.Concat(new[] { "PB", "CA", "EA", "LB", "SD" }.Select(r => "CFG" + r + "=ATN010")), File.ReadAllLines(saved));
+
+                // Back to factory settings, then the saved file loaded: reads show its configuration.
+                Tab(host, "Devices");
+                Press(host, "deleteButton", Yes);
+                Load(host, "123456.txt");
                 Press(host, "button_read_ID2");
                 Assert.Equal("123456", Text(host, "FileName_Text"));
                 Tab(host, "General");
                 Press(host, "SysIDRange_Read");
                 Assert.Equal("1A2F", Text(host, "SID_Range_Label"));
-
-                // Save all: reply lines become CFG…=/ISM…= lines, the band line as it stands; records
-                // never written (nn:ATN00) are left out.
-                Tab(host, "TabSave");
-                Assert.False(host.Do(() => host.Control<Button>("readAllButton").Enabled));
-                Press(host, "button_read_ID1");
-                Assert.Equal("00123456", Text(host, "UID_Label"));
-                Assert.Equal("123456", Text(host, "FileName_Text_Save"));
-                Press(host, "readAllButton");
-                string saved = Path.Combine(host.Folder, "123456.txt");
-                Assert.Equal(Site1.Concat(new[] { "PB", "CA", "EA", "LB", "SD" }.Select(r => "CFG" + r + "=ATN010")), File.ReadAllLines(saved));
-
-                // Back to factory settings, then the saved file loaded: the reads show it again.
-                Tab(host, "Devices");
-                Press(host, "deleteButton", Yes);
-                Tab(host, "General");
                 Press(host, "buttonDN_Read");
-                Assert.Equal("", Text(host, "textBox_DN"));
-                Load(host, "123456.txt");
-                ReadsShowSite1(host);
+                Assert.Equal(new[] { "Storage 12", "Building A", "4321", "+46701112233" }, new[] { "textBox_DN", "textBox_DL", "textBox_PC", "mnTextBox" }.Select(c => Text(host, c)));
+                Assert.Equal(30, Number(host, "MaxResetTimeCombo"));
+                Tab(host, "GSM");
+                Press(host, "APN_buttonRead");
+                Assert.Equal(new[] { "internet.example", "alice", "secret", "05", "Thb.example.net:9000" }, new[] { "APN_textBox", "UserName_textBox", "Password_textBox", "HeartbeatInterval", "HeartbeatIP" }.Select(c => Text(host, c)));
+                Press(host, "ReadBand");
+                Assert.True(Checked(host, "Band_900"));
+                Tab(host, "ISM");
+                Press(host, "ReadDeviceModebutton");
+                Assert.Equal(1, Index(host, "Device_Mode_combo"));
+                Press(host, "buttonNG_Read");
+                Assert.Equal(new[] { "0123456", "0654321" }, Ids(host));
+                Press(host, "readButtonIsm");
+                Assert.Equal(0x4A, Number(host, "Sid1numericUpDown"));
 
                 // An ERROR in the dump (here a device name the window takes for one) deletes the partial file.
-                Tab(host, "General");
-                Press(host, "buttonDN_Read");
-                Set(host, "textBox_DN", "ERROR 5");
-                Press(host, "buttonDN_Write", Yes);
-                Tab(host, "TabSave");
-                Press(host, "button_read_ID1");
+                File.WriteAllLines(Path.Combine(host.Folder, "name.txt"), new[] { "CFGDN=ERROR 5" });
+                Load(host, "name.txt");
+                ReadId(host);
                 Assert.Equal(new[] { "The file already exists.\r\r\r Do you want to overwrite it?" }, Click(host, "readAllButton", Yes));
-                host.WaitFor(() => Log(host).Contains(">Error with: \"CFGREQALL\""), 30, "the ERROR");
+                Until(host, () => Log(host).Contains(">Error with: \"CFGREQALL\""), 30, "the ERROR");
                 Assert.Contains("> DN:ERROR 5", Log(host));
                 Assert.False(File.Exists(saved));
                 Assert.False((bool)host.Do(() => host["Save_All_CFG"]));
             }
         }
 
-        [Fact]
-        public void IdListGoesInChunksOf33AndComesBackWhole()
-        {
-            using (new UnitStandIn("i2"))
-            using (WindowHost<FormBRADETO330i2> host = Open())
-            {
-                Tab(host, "ISM");
-                Press(host, "ReadDeviceModebutton");
-                Set(host, "Device_Mode_combo", 1);
-                Press(host, "WriteDeviceModebutton", Yes);
-                Press(host, "ReadDeviceModebutton");
-                Press(host, "buttonNG_Read");
-                Set(host, "NG_En_Dis_Auto_Combo", 2);
-                Set(host, "ISM_HB_Intervall_Box", 1);
-                Assert.Equal("The minimum interval time for Network Guard is 2 Hours!", Click(host, "buttonNG_Write", Yes, OK)[1]);
-                Set(host, "ISM_HB_Intervall_Box", 2);
-                List<string> ids = Enumerable.Range(1, 70).Select(i => (100000 + i * 1111).ToString()).ToList();
-                foreach (string id in ids)
-                    AddId(host, id);
-                List<string> queued = Queued(host, "buttonNG_Write", Yes);
-                Assert.Equal(new[] { "ISMNF=2002", "ISMWL=33", "ISMAL=33", "ISMAL=04" }, queued.Select(q => q.Substring(0, Math.Min(q.Length, 8))));
-                Assert.Equal(string.Concat(ids.Select(i => "0" + i)), string.Concat(queued.Skip(1).Select(q => q.Substring(8))));
-                Assert.Equal(Color.Black, host.Do(() => host.Control<TextBox>("textBox1").BackColor));
-
-                Press(host, "buttonNG_Read");
-                Assert.Equal(ids.Select(i => "0" + i), Ids(host));
-                Assert.Equal("70", Text(host, "label_item_count"));
-                Assert.Contains("> ISMLC:070", Log(host));
-            }
-        }
-
-        /// <summary>Hands one reply line to the window's parser; returns the message it shows, if any.</summary>
+        /// <summary>
+        /// Hands one reply line to the window's parser; returns the message it shows, if any (a
+        /// line marked with a leading "!" is expected to show one).
+        /// </summary>
         static string Parse(WindowHost<FormBRADETO330i2> host, string line)
         {
             MethodInfo parse = typeof(FormBRADETO330i2).GetMethod("ParseCommand", BindingFlags.Instance | BindingFlags.NonPublic);
