@@ -37,11 +37,6 @@ namespace BRADETO.Tests
             host.Do(() => host.Control<Button>(button).PerformClick());
         }
 
-        static string Log(WindowHost<FormBRADETO330> host)
-        {
-            return host.Do(() => host.Control<TextBox>("textBox1").Text);
-        }
-
         /// <summary>Waits until every queued command has had its answer.</summary>
         static void Idle(WindowHost<FormBRADETO330> host)
         {
@@ -100,11 +95,6 @@ namespace BRADETO.Tests
             host.Do(Type(host, "indexComboBox", code));
         }
 
-        static bool Shown(WindowHost<FormBRADETO330> host, string name)
-        {
-            return host.Do(() => host.Control<Control>(name).Visible);
-        }
-
         static void Check(WindowHost<FormBRADETO330> host, params string[] boxes)
         {
             host.Do(() =>
@@ -122,16 +112,6 @@ namespace BRADETO.Tests
             host.Do(() => host.Control<TextBox>(box).Text = text);
         }
 
-        static string Text(WindowHost<FormBRADETO330> host, string control)
-        {
-            return host.Do(() => host.Control<Control>(control).Text);
-        }
-
-        static bool Checked(WindowHost<FormBRADETO330> host, string box)
-        {
-            return host.Do(() => host[box] is CheckBox ? ((CheckBox)host[box]).Checked : ((RadioButton)host[box]).Checked);
-        }
-
         [Fact]
         public void ConnectsAndEntersExternalModeWithThePassword()
         {
@@ -140,7 +120,7 @@ namespace BRADETO.Tests
             {
                 host.WaitFor(() => (bool)host["serialPortIsOpen"], 30, "the unit's port");
                 Assert.Equal(Color.Red, host.Do(() => host.Control<Button>("devStatusLed").BackColor));
-                Assert.True(Shown(host, "extModeButton"));
+                Assert.True(host.Shown("extModeButton"));
 
                 // A password that is not 4 characters is refused when the box is left.
                 host.Form.BeginInvoke(Type(host, "passwordTextBox", "12"));
@@ -157,10 +137,10 @@ namespace BRADETO.Tests
                 Click(host, "extModeButton");
                 host.WaitFor(() => host.Control<Button>("readButton").Enabled, 20, "the GSM init line");
                 Assert.Equal(Color.Green, host.Do(() => host.Control<Button>("devStatusLed").BackColor));
-                Assert.False(Shown(host, "extModeButton"));
+                Assert.False(host.Shown("extModeButton"));
                 foreach (string b in new[] { "readAllButton", "writeButton", "writeSpcButton", "readSpcButton", "deleteButton", "timeButton" })
                     Assert.True(host.Do(() => host.Control<Button>(b).Enabled), b);
-                Assert.Contains("> External Mode... Initialization... Please Wait...\r\n> GSM Init Ok! Waiting for commands!", Log(host));
+                Assert.Contains("> External Mode... Initialization... Please Wait...\r\n> GSM Init Ok! Waiting for commands!", host.Log());
             }
         }
 
@@ -171,54 +151,54 @@ namespace BRADETO.Tests
             using (WindowHost<FormBRADETO330> host = Unlocked())
             {
                 // UN, chosen when the window opens: no SMS texts, the ATN on/off pair.
-                Assert.Equal("UN", Text(host, "indexComboBox"));
-                Assert.False(Shown(host, "groupBox_Text"));
-                Assert.True(Shown(host, "pictureBox1") && Shown(host, "groupBox_ATN_Active") && Shown(host, "groupBox_BUZ_RELAY"));
-                Assert.False(Shown(host, "groupBox_ATN_Tel"));
+                Assert.Equal("UN", host.Text("indexComboBox"));
+                Assert.False(host.Shown("groupBox_Text"));
+                Assert.True(host.Shown("pictureBox1") && host.Shown("groupBox_ATN_Active") && host.Shown("groupBox_BUZ_RELAY"));
+                Assert.False(host.Shown("groupBox_ATN_Tel"));
                 Check(host, "atnCheckBox2", "atnRadioButton2", "buzCheckBox", "rlyCheckBox", "dtcCheckBox", "dtsCheckBox", "n01CheckBox");
                 host.Do(() => { host.Control<NumericUpDown>("buzNumericUpDown").Value = 5; host.Control<NumericUpDown>("rlyNumericUpDown").Value = 12; });
                 Set(host, "dtsTextBox", "Hello");
                 Set(host, "n01TextBox", "+46701234567");
                 Assert.Equal("Are you sure?", Answer(host, "writeButton", DialogResult.Yes));
                 Idle(host);
-                Assert.Contains("New Line!CFG00=ATN010BUZ05RLY12DTC1DTS05HelloN0112+46701234567", Text(host, "textBox2"));
+                Assert.Contains("New Line!CFG00=ATN010BUZ05RLY12DTC1DTS05HelloN0112+46701234567", host.Text("textBox2"));
                 Click(host, "clearButton");
                 Click(host, "readButton");
                 host.WaitFor(() => host.Control<CheckBox>("n01CheckBox").Checked, 20, "the record read back");
-                Assert.True(Checked(host, "atnCheckBox2") && Checked(host, "atnRadioButton2") && Checked(host, "dtcRadioButton1") && Checked(host, "dtsCheckBox"));
+                Assert.True(host.Checked("atnCheckBox2") && host.Checked("atnRadioButton2") && host.Checked("dtcRadioButton1") && host.Checked("dtsCheckBox"));
                 Assert.Equal(5, host.Do(() => host.Control<NumericUpDown>("buzNumericUpDown").Value));
                 Assert.Equal(12, host.Do(() => host.Control<NumericUpDown>("rlyNumericUpDown").Value));
-                Assert.Equal("Hello", Text(host, "dtsTextBox"));
-                Assert.Equal("+46701234567", Text(host, "n01TextBox"));
+                Assert.Equal("Hello", host.Text("dtsTextBox"));
+                Assert.Equal("+46701234567", host.Text("n01TextBox"));
 
                 // LB, picked from the alarm list: SMS texts and info flags.
                 Click(host, "clearButton");
                 host.Do(() => host.Control<ComboBox>("RecIndex").SelectedIndex = 2);
-                Assert.Equal("LB", Text(host, "indexComboBox"));
-                Assert.True(Shown(host, "groupBox_Text") && Shown(host, "groupBox_BUZ_RELAY"));
-                Assert.False(Shown(host, "pictureBox1"));
+                Assert.Equal("LB", host.Text("indexComboBox"));
+                Assert.True(host.Shown("groupBox_Text") && host.Shown("groupBox_BUZ_RELAY"));
+                Assert.False(host.Shown("pictureBox1"));
                 Check(host, "t01CheckBox", "info02CheckBox");
                 Set(host, "t01TextBox", "Fire");
                 Answer(host, "writeButton", DialogResult.Yes);
                 Idle(host);
                 Click(host, "readButton");
                 host.WaitFor(() => host.Control<CheckBox>("info02CheckBox").Checked, 20, "LB read back");
-                Assert.Equal("Fire", Text(host, "t01TextBox"));
-                Assert.True(Checked(host, "t01CheckBox"));
-                Assert.False(Checked(host, "n01CheckBox"));
+                Assert.Equal("Fire", host.Text("t01TextBox"));
+                Assert.True(host.Checked("t01CheckBox"));
+                Assert.False(host.Checked("n01CheckBox"));
 
                 // PB is record 01, not UN's 00; SD has no buzzer or relay.
                 host.Do(() => host.Control<ComboBox>("indexComboBox").SelectedIndex = 1);
                 Click(host, "readButton");
                 Idle(host);
-                Assert.Contains("> 01:ATN00\r\n", Log(host));
+                Assert.Contains("> 01:ATN00\r\n", host.Log());
                 host.Do(() => host.Control<ComboBox>("indexComboBox").SelectedIndex = 3);
-                Assert.False(Shown(host, "groupBox_BUZ_RELAY"));
-                Assert.True(Shown(host, "groupBox_Text") && Shown(host, "groupBox_ATN_Active"));
+                Assert.False(host.Shown("groupBox_BUZ_RELAY"));
+                Assert.True(host.Shown("groupBox_Text") && host.Shown("groupBox_ATN_Active"));
                 Click(host, "readButton");
                 Idle(host);
-                Assert.Contains("> SD:ATN00\r\n", Log(host));
-                Assert.DoesNotContain("Error with", Log(host));
+                Assert.Contains("> SD:ATN00\r\n", host.Log());
+                Assert.DoesNotContain("Error with", host.Log());
             }
         }
 
@@ -229,13 +209,13 @@ namespace BRADETO.Tests
             using (WindowHost<FormBRADETO330> host = Unlocked())
             {
                 TypeIndex(host, "05");
-                Assert.True(Shown(host, "groupBox_ATN_Tel"));
-                Assert.False(Shown(host, "groupBox_ATN_Active"));
+                Assert.True(host.Shown("groupBox_ATN_Tel"));
+                Assert.False(host.Shown("groupBox_ATN_Active"));
                 Check(host, "atnCheckBox", "dtcCheckBox", "dtcRadioButton3", "n01CheckBox", "t01CheckBox", "info02CheckBox");
                 Set(host, "atnTextBox", "1234567");
                 Set(host, "n01TextBox", "+46701234567");
                 Set(host, "t01TextBox", "Fire");
-                Assert.False(Shown(host, "dtsTextBox"));
+                Assert.False(host.Shown("dtsTextBox"));
 
                 // The configuration SMS: the set text and the query.
                 host.Form.BeginInvoke(new Action(() => host.Control<Button>("button1").PerformClick()));
@@ -261,11 +241,11 @@ namespace BRADETO.Tests
                 Idle(host);
                 Click(host, "readButton");
                 host.WaitFor(() => host.Control<CheckBox>("n02CheckBox").Checked, 20, "the record read back");
-                Assert.Equal("1234567", Text(host, "atnTextBox"));
-                Assert.Equal(new string('D', 99), Text(host, "dtsTextBox"));
-                Assert.Equal("Fire", Text(host, "t01TextBox"));
-                Assert.True(Checked(host, "info02CheckBox") && Checked(host, "dtcRadioButton1"));
-                Assert.Equal("12345678901234567890", Text(host, "n02TextBox"));
+                Assert.Equal("1234567", host.Text("atnTextBox"));
+                Assert.Equal(new string('D', 99), host.Text("dtsTextBox"));
+                Assert.Equal("Fire", host.Text("t01TextBox"));
+                Assert.True(host.Checked("info02CheckBox") && host.Checked("dtcRadioButton1"));
+                Assert.Equal("12345678901234567890", host.Text("n02TextBox"));
             }
         }
 
@@ -284,25 +264,25 @@ namespace BRADETO.Tests
                 Click(host, "clearButton");
                 Click(host, "readSpcButton");
                 host.WaitFor(() => host.Control<CheckBox>("mnCheckBox").Checked, 20, "MN read back");
-                Assert.Equal("+46701112223", Text(host, "mnTextBox"));
+                Assert.Equal("+46701112223", host.Text("mnTextBox"));
 
                 Click(host, "readAllButton");
                 Idle(host);
-                string log = Log(host);
+                string log = host.Log();
                 Assert.Contains("> MN:+46701112223\r\n", log);
                 Assert.Contains("> 95:ATN00\r\n> IL:ATN00\r\n", log);
 
                 Answer(host, "deleteButton", DialogResult.Yes);
                 Idle(host);
-                Assert.EndsWith("> All parameters have been reset!\r\n", Log(host));
+                Assert.EndsWith("> All parameters have been reset!\r\n", host.Log());
                 Click(host, "readSpcButton");
                 Idle(host);
-                Assert.Equal("", Text(host, "mnTextBox"));
+                Assert.Equal("", host.Text("mnTextBox"));
 
                 Click(host, "timeButton");
                 Idle(host);
-                Assert.EndsWith("> MN:\r\n> OK\r\n> OK\r\n", Log(host));
-                Assert.DoesNotContain("Error with", Log(host));
+                Assert.EndsWith("> MN:\r\n> OK\r\n> OK\r\n", host.Log());
+                Assert.DoesNotContain("Error with", host.Log());
             }
         }
 
@@ -315,29 +295,29 @@ namespace BRADETO.Tests
                 host.Do(() => host.Control<ComboBox>("Command_text").Text = "05=BUZ09");
                 Answer(host, "button5", DialogResult.Yes);
                 Idle(host);
-                Assert.EndsWith("New Line!CFG05=BUZ09", Text(host, "textBox2"));
+                Assert.EndsWith("New Line!CFG05=BUZ09", host.Text("textBox2"));
 
                 host.Do(() => host.Control<ComboBox>("Command_text").Text = "05?");
                 Answer(host, "button5", DialogResult.Yes);
                 Idle(host);
-                Assert.EndsWith("> 05:ATN00BUZ09\r\n> OK\r\n", Log(host));
+                Assert.EndsWith("> 05:ATN00BUZ09\r\n> OK\r\n", host.Log());
                 host.Do(() => host.Control<ComboBox>("Command_text").Text = "05=Z");
                 Answer(host, "button5", DialogResult.Yes);
                 Idle(host);
-                Assert.EndsWith("> ERROR\r\n>Error with: \"CFG05=Z\" (command or parameter(s) not supported by unit.)\r\n", Log(host));
+                Assert.EndsWith("> ERROR\r\n>Error with: \"CFG05=Z\" (command or parameter(s) not supported by unit.)\r\n", host.Log());
 
                 // Send All: every item of the list (the designer's: MN? 00? 01? LB? SD?).
                 List<string> queued = new List<string>();
                 Answer(host, "button4", DialogResult.Yes, queued);
                 Assert.Equal(new[] { "CFGMN?", "CFG00?", "CFG01?", "CFGLB?", "CFGSD?" }, queued);
                 Idle(host);
-                Assert.EndsWith("> MN:\r\n> OK\r\n> 00:ATN00\r\n> OK\r\n> 01:ATN00\r\n> OK\r\n> LB:ATN00\r\n> OK\r\n> SD:ATN00\r\n> OK\r\n", Log(host));
+                Assert.EndsWith("> MN:\r\n> OK\r\n> 00:ATN00\r\n> OK\r\n> 01:ATN00\r\n> OK\r\n> LB:ATN00\r\n> OK\r\n> SD:ATN00\r\n> OK\r\n", host.Log());
 
                 // The custom command shows only with the registry level (read here, never written).
                 string level = (string)Registry.GetValue("HKEY_CURRENT_USER\\Software\\BRADETOAuthority", "Level", null);
                 bool allowed = level == "OnlyBRADETO" || level == "OnlyUTV";
-                Assert.Equal(allowed, Shown(host, "Send_Custom_Command_groupBox1"));
-                Assert.Equal(!allowed, Shown(host, "timeButton"));
+                Assert.Equal(allowed, host.Shown("Send_Custom_Command_groupBox1"));
+                Assert.Equal(!allowed, host.Shown("timeButton"));
                 Assert.Equal(!allowed, host.Do(() => host.Control<TextBox>("passwordTextBox").Enabled));
             }
         }
@@ -411,38 +391,38 @@ namespace BRADETO.Tests
 
                 // ATN: length 01 is the on/off flag, any other length the number; 00 leaves both.
                 feed(new[] { "00:ATN010" });
-                Assert.True(Checked(host, "atnCheckBox2") && Checked(host, "atnRadioButton2"));
-                Assert.False(Checked(host, "atnCheckBox"));
+                Assert.True(host.Checked("atnCheckBox2") && host.Checked("atnRadioButton2"));
+                Assert.False(host.Checked("atnCheckBox"));
                 feed(new[] { "05:ATN071234567ATN011" });
-                Assert.Equal("1234567", Text(host, "atnTextBox"));
-                Assert.True(Checked(host, "atnCheckBox") && Checked(host, "atnRadioButton1") && Checked(host, "atnCheckBox2"));
+                Assert.Equal("1234567", host.Text("atnTextBox"));
+                Assert.True(host.Checked("atnCheckBox") && host.Checked("atnRadioButton1") && host.Checked("atnCheckBox2"));
                 feed(new[] { "05:ATN00DTS00N0100T0100" });
-                Assert.False(Checked(host, "atnCheckBox") || Checked(host, "atnCheckBox2") || Checked(host, "dtsCheckBox") || Checked(host, "n01CheckBox") || Checked(host, "t01CheckBox"));
+                Assert.False(host.Checked("atnCheckBox") || host.Checked("atnCheckBox2") || host.Checked("dtsCheckBox") || host.Checked("n01CheckBox") || host.Checked("t01CheckBox"));
 
                 // Fixed-size fields, DTC's three choices, an unknown tag skipped by its three characters.
                 feed(new[] { "05:XYZBUZ07RLY99DTC2" });
                 Assert.Equal(7, host.Do(() => host.Control<NumericUpDown>("buzNumericUpDown").Value));
                 Assert.Equal(99, host.Do(() => host.Control<NumericUpDown>("rlyNumericUpDown").Value));
-                Assert.True(Checked(host, "buzCheckBox") && Checked(host, "rlyCheckBox") && Checked(host, "dtcCheckBox") && Checked(host, "dtcRadioButton3"));
+                Assert.True(host.Checked("buzCheckBox") && host.Checked("rlyCheckBox") && host.Checked("dtcCheckBox") && host.Checked("dtcRadioButton3"));
                 feed(new[] { "05:DTC0" });
-                Assert.True(Checked(host, "dtcRadioButton2"));
+                Assert.True(host.Checked("dtcRadioButton2"));
 
                 // Numbers and texts by their number; a t flag takes its two characters and unchecks its T.
                 feed(new[] { "05:N1003999T1003Gast1000t0300" });
-                Assert.Equal("999", Text(host, "n10TextBox"));
-                Assert.True(Checked(host, "n10CheckBox") && Checked(host, "info10CheckBox") && Checked(host, "info03CheckBox"));
-                Assert.False(Checked(host, "t10CheckBox"));
-                Assert.Equal("Gas", Text(host, "t10TextBox"));
+                Assert.Equal("999", host.Text("n10TextBox"));
+                Assert.True(host.Checked("n10CheckBox") && host.Checked("info10CheckBox") && host.Checked("info03CheckBox"));
+                Assert.False(host.Checked("t10CheckBox"));
+                Assert.Equal("Gas", host.Text("t10TextBox"));
 
                 // The special settings; a line without ':' at index 2 changes nothing.
                 feed(new[] { "OO:0", "MN:+4670" });
-                Assert.True(Checked(host, "onoffCheckBox") && Checked(host, "onoffRadioButton2") && Checked(host, "mnCheckBox"));
-                Assert.Equal("+4670", Text(host, "mnTextBox"));
+                Assert.True(host.Checked("onoffCheckBox") && host.Checked("onoffRadioButton2") && host.Checked("mnCheckBox"));
+                Assert.Equal("+4670", host.Text("mnTextBox"));
                 Assert.False((bool)host.Do(() => host["readingSpecialParameters"]));
                 feed(new[] { "OO:1" });
-                Assert.True(Checked(host, "onoffRadioButton1") && (bool)host.Do(() => host["readingSpecialParameters"]));
+                Assert.True(host.Checked("onoffRadioButton1") && (bool)host.Do(() => host["readingSpecialParameters"]));
                 feed(new[] { "Version 1.00", "MN=+4670" });
-                Assert.False(Checked(host, "mnCheckBox") || Checked(host, "onoffCheckBox"));
+                Assert.False(host.Checked("mnCheckBox") || host.Checked("onoffCheckBox"));
             }
         }
 

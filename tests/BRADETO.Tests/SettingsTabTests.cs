@@ -128,11 +128,6 @@ namespace BRADETO.Tests
             });
         }
 
-        static string Text(WindowHost<FormBRADETO330i2> host, string control)
-        {
-            return host.Do(() => host.Control<Control>(control).Text);
-        }
-
         static decimal Number(WindowHost<FormBRADETO330i2> host, string control)
         {
             return host.Do(() => host.Control<NumericUpDown>(control).Value);
@@ -141,21 +136,6 @@ namespace BRADETO.Tests
         static int Index(WindowHost<FormBRADETO330i2> host, string combo)
         {
             return host.Do(() => host.Control<ComboBox>(combo).SelectedIndex);
-        }
-
-        static bool Checked(WindowHost<FormBRADETO330i2> host, string box)
-        {
-            return host.Do(() => host[box] is CheckBox ? host.Control<CheckBox>(box).Checked : host.Control<RadioButton>(box).Checked);
-        }
-
-        static bool Shown(WindowHost<FormBRADETO330i2> host, string control)
-        {
-            return host.Do(() => host.Control<Control>(control).Visible);
-        }
-
-        static string Log(WindowHost<FormBRADETO330i2> host)
-        {
-            return Text(host, "textBox1");
         }
 
         static List<string> Ids(WindowHost<FormBRADETO330i2> host)
@@ -180,8 +160,8 @@ namespace BRADETO.Tests
             {
                 Tab(host, "General");
                 // The user-ID and system-ID boxes belong to the OnlyUTV level, which this user lacks.
-                Assert.False(Shown(host, "S_UID_Text"));
-                Assert.False(Shown(host, "SysIDRange_textBox"));
+                Assert.False(host.Shown("S_UID_Text"));
+                Assert.False(host.Shown("SysIDRange_textBox"));
 
                 // Batch: a read first (it enables the write), the values typed, written, cleared, read back.
                 Press(host, "buttonDN_Read");
@@ -193,16 +173,16 @@ namespace BRADETO.Tests
                 Assert.Equal(new[] { "CFGID=00000000", "CFGDN=Storage 12", "CFGDL=Building A", "CFGAT=30", "CFGPC=4321", "CFGMN=+46701112233" },
                     Queued(host, "buttonDN_Write", Yes));
                 Click(host, "button_G_Clear");
-                Assert.Equal(new[] { "", "", "", "", "00000000" }, new[] { "textBox_DN", "textBox_DL", "textBox_PC", "mnTextBox", "UID_Label" }.Select(c => Text(host, c)));
+                Assert.Equal(new[] { "", "", "", "", "00000000" }, new[] { "textBox_DN", "textBox_DL", "textBox_PC", "mnTextBox", "UID_Label" }.Select(c => host.Text(c)));
                 Assert.Equal(0, Number(host, "MaxResetTimeCombo"));
                 Press(host, "buttonDN_Read");
-                Assert.Equal("Storage 12", Text(host, "textBox_DN"));
-                Assert.Equal("Storage 12", Text(host, "DN_Label"));
-                Assert.Equal("Building A", Text(host, "textBox_DL"));
+                Assert.Equal("Storage 12", host.Text("textBox_DN"));
+                Assert.Equal("Storage 12", host.Text("DN_Label"));
+                Assert.Equal("Building A", host.Text("textBox_DL"));
                 Assert.Equal(30, Number(host, "MaxResetTimeCombo"));
-                Assert.Equal("4321", Text(host, "textBox_PC"));
-                Assert.Equal("+46701112233", Text(host, "mnTextBox"));
-                Assert.True(Checked(host, "mnCheckBox"));
+                Assert.Equal("4321", host.Text("textBox_PC"));
+                Assert.Equal("+46701112233", host.Text("mnTextBox"));
+                Assert.True(host.Checked("mnCheckBox"));
 
                 // PIN code: 4 characters or empty; 2 are refused and nothing goes to the unit.
                 Press(host, "buttonPC_Read");
@@ -213,7 +193,7 @@ namespace BRADETO.Tests
                 Press(host, "buttonPC_Write", Yes);
                 Set(host, "textBox_PC", "9999");
                 Press(host, "buttonPC_Read");
-                Assert.Equal("", Text(host, "textBox_PC"));
+                Assert.Equal("", host.Text("textBox_PC"));
 
                 // Location, max reset time and master number one by one.
                 Press(host, "buttonDL_Read");
@@ -221,7 +201,7 @@ namespace BRADETO.Tests
                 Press(host, "buttonDL_Write", Yes);
                 Set(host, "textBox_DL", "");
                 Press(host, "buttonDL_Read");
-                Assert.Equal("Hall B", Text(host, "textBox_DL"));
+                Assert.Equal("Hall B", host.Text("textBox_DL"));
 
                 Press(host, "ResetTimeRead");
                 Set(host, "MaxResetTimeCombo", 45);
@@ -235,8 +215,8 @@ namespace BRADETO.Tests
                 Press(host, "writeSpcButton", Yes);
                 Set(host, "mnTextBox", "");
                 Press(host, "readSpcButton");
-                Assert.Equal("+46709998877", Text(host, "mnTextBox"));
-                Assert.Contains("> DL:Hall B", Log(host));
+                Assert.Equal("+46709998877", host.Text("mnTextBox"));
+                Assert.Contains("> DL:Hall B", host.Log());
             }
         }
 
@@ -248,9 +228,9 @@ namespace BRADETO.Tests
             {
                 Tab(host, "GSM");
                 // The raw unit command belongs to the OnlyUTV level: hidden for this user.
-                Assert.False(Shown(host, "Send_to_PIC"));
-                Assert.False(Shown(host, "button6"));
-                Assert.False(Shown(host, "Command_to_pic"));
+                Assert.False(host.Shown("Send_to_PIC"));
+                Assert.False(host.Shown("button6"));
+                Assert.False(host.Shown("Command_to_pic"));
 
                 // Batch: an enabled heartbeat with no destination is refused (APN and login still go).
                 Press(host, "APN_buttonRead");
@@ -268,12 +248,12 @@ namespace BRADETO.Tests
                 Set(host, "HeartbeatIP", "Thb.example.net:9000");
                 Press(host, "APN_buttonWrite", Yes);
                 Press(host, "APN_buttonRead");
-                Assert.Equal("internet.example", Text(host, "APN_textBox"));
-                Assert.Equal("alice", Text(host, "UserName_textBox"));
-                Assert.Equal("secret", Text(host, "Password_textBox"));
-                Assert.Equal("05", Text(host, "HeartbeatInterval"));
+                Assert.Equal("internet.example", host.Text("APN_textBox"));
+                Assert.Equal("alice", host.Text("UserName_textBox"));
+                Assert.Equal("secret", host.Text("Password_textBox"));
+                Assert.Equal("05", host.Text("HeartbeatInterval"));
                 Assert.Equal(1, Index(host, "HeartbeatFormat"));
-                Assert.Equal("Thb.example.net:9000", Text(host, "HeartbeatIP"));
+                Assert.Equal("Thb.example.net:9000", host.Text("HeartbeatIP"));
 
                 // Login and heartbeat one by one.
                 Press(host, "UP_buttonRead");
@@ -281,8 +261,8 @@ namespace BRADETO.Tests
                 Set(host, "Password_textBox", "");
                 Press(host, "UP_buttonWrite", Yes);
                 Press(host, "UP_buttonRead");
-                Assert.Equal("bob", Text(host, "UserName_textBox"));
-                Assert.Equal("", Text(host, "Password_textBox"));
+                Assert.Equal("bob", host.Text("UserName_textBox"));
+                Assert.Equal("", host.Text("Password_textBox"));
 
                 Press(host, "HeartbeatReadBotton");
                 Set(host, "HeartbeatIP", "");
@@ -292,40 +272,40 @@ namespace BRADETO.Tests
                 Set(host, "HeartbeatFormat", 0);
                 Press(host, "HeartbeatWriteBotton", Yes);
                 Press(host, "HeartbeatReadBotton");
-                Assert.Equal("00", Text(host, "HeartbeatInterval"));
-                Assert.Contains("> HB:000", Log(host));
+                Assert.Equal("00", host.Text("HeartbeatInterval"));
+                Assert.Contains("> HB:000", host.Log());
 
                 // Band: automatic, then GSM 900.
                 Press(host, "ReadBand");
-                Assert.True(Checked(host, "Band_Auto"));
+                Assert.True(host.Checked("Band_Auto"));
                 Set(host, "Band_900", true);
                 Press(host, "WriteBand", Yes);
                 Set(host, "Band_Auto", true);
                 Press(host, "ReadBand");
-                Assert.True(Checked(host, "Band_900"));
+                Assert.True(host.Checked("Band_900"));
 
                 // GSM function: off, then on.
                 Press(host, "readButtonIsmGsmEnDis");
-                Assert.False(Checked(host, "GSM_EN_DIS"));
+                Assert.False(host.Checked("GSM_EN_DIS"));
                 Set(host, "GSM_EN_DIS", true);
                 Press(host, "writeButtonIsmGsmEnDis", Yes);
                 Set(host, "GSM_EN_DIS", false);
                 Press(host, "readButtonIsmGsmEnDis");
-                Assert.True(Checked(host, "GSM_EN_DIS"));
+                Assert.True(host.Checked("GSM_EN_DIS"));
 
                 // Modem queries through the unit (their items): the reply shows in the log.
                 Set(host, "read_command_combo", 0);
                 Press(host, "CommandButton");
-                Assert.Contains("> +WIMEI: 350000000000018", Log(host));
+                Assert.Contains("> +WIMEI: 350000000000018", host.Log());
                 Set(host, "read_command_combo", 6);
                 Press(host, "CommandButton");
-                Assert.Contains("> +CSQ: 20,0", Log(host));
+                Assert.Contains("> +CSQ: 20,0", host.Log());
                 // A typed query goes as it stands: here a band the window does not know, which its
                 // band read then refuses in red.
                 Set(host, "read_command_combo", "AT+WMBS=3,1");
                 Press(host, "CommandButton");
                 Press(host, "ReadBand");
-                Assert.Contains("> GSM band value is wrong!", Log(host));
+                Assert.Contains("> GSM band value is wrong!", host.Log());
                 Assert.Equal(Color.Red, host.Do(() => host.Control<TextBox>("textBox1").BackColor));
             }
         }
@@ -339,34 +319,34 @@ namespace BRADETO.Tests
                 Tab(host, "ISM");
                 Press(host, "ReadDeviceModebutton");
                 Assert.Equal(0, Index(host, "Device_Mode_combo"));
-                Assert.True(Shown(host, "ISM_NO_label"));
-                Assert.False(Shown(host, "groupBox15"));
+                Assert.True(host.Shown("ISM_NO_label"));
+                Assert.False(host.Shown("groupBox15"));
 
                 // Mode 2: the ISM heartbeat sender, switched by a checkbox; an interval of 000 is refused.
                 Set(host, "Device_Mode_combo", 2);
                 Press(host, "WriteDeviceModebutton", Yes);
                 Press(host, "ReadDeviceModebutton");
-                Assert.Equal("ISM Heartbeat sender", Text(host, "label23"));
-                Assert.True(Shown(host, "NG_En_Dis_checkBox"));
-                Assert.False(Shown(host, "UID_List"));
-                Assert.False(Shown(host, "groupBox18"));   // the radio channel: OnlyUTV level only
+                Assert.Equal("ISM Heartbeat sender", host.Text("label23"));
+                Assert.True(host.Shown("NG_En_Dis_checkBox"));
+                Assert.False(host.Shown("UID_List"));
+                Assert.False(host.Shown("groupBox18"));   // the radio channel: OnlyUTV level only
                 Press(host, "buttonNG_Read");
                 Set(host, "NG_En_Dis_checkBox", true);
                 Assert.Equal("The time interval can't be 000 if the function is enabled!", Click(host, "buttonNG_Write", Yes, OK)[1]);
                 Set(host, "ISM_HB_Intervall_Box", 12);
                 Assert.Equal(new[] { "ISMNF=1012" }, Queued(host, "buttonNG_Write", Yes));
                 Press(host, "buttonNG_Read");
-                Assert.True(Checked(host, "NG_En_Dis_checkBox"));
+                Assert.True(host.Checked("NG_En_Dis_checkBox"));
                 Assert.Equal(12, Index(host, "ISM_HB_Intervall_Box"));
 
                 // Mode 1: Network Guard, with its ID list.
                 Set(host, "Device_Mode_combo", 1);
                 Press(host, "WriteDeviceModebutton", Yes);
                 Press(host, "buttonNG_Read");
-                Assert.Equal("Network Guard", Text(host, "label23"));
-                Assert.True(Shown(host, "UID_List"));
-                Assert.False(Shown(host, "NG_En_Dis_checkBox"));
-                Assert.False(Shown(host, "groupBox18"));
+                Assert.Equal("Network Guard", host.Text("label23"));
+                Assert.True(host.Shown("UID_List"));
+                Assert.False(host.Shown("NG_En_Dis_checkBox"));
+                Assert.False(host.Shown("groupBox18"));
                 Assert.Equal(1, Index(host, "NG_En_Dis_Auto_Combo"));
                 Set(host, "ISM_HB_Intervall_Box", 24);
                 Assert.Equal("The list can't be empty if the function is enabled!", Click(host, "buttonNG_Write", Yes, OK)[1]);
@@ -381,7 +361,7 @@ namespace BRADETO.Tests
                 Assert.Equal(new[] { "0123456", "0654321", "0333333" }, Ids(host));
                 Run(host, () => host.Control<ToolStripMenuItem>("Del_all_MenuItem").PerformClick(), Yes);
                 Assert.Empty(Ids(host));
-                Assert.Equal("0", Text(host, "label_item_count"));
+                Assert.Equal("0", host.Text("label_item_count"));
 
                 // 70 IDs go as chunks of at most 33 (ISMWL, then ISMAL) and come back whole.
                 List<string> ids = Enumerable.Range(1, 70).Select(i => (100000 + i * 1111).ToString()).ToList();
@@ -393,7 +373,7 @@ namespace BRADETO.Tests
                 host.Do(() => host.Control<ListView>("UID_List").Items[1].Selected = true);   // a row clicked: the read still replaces the list
                 Press(host, "buttonNG_Read");
                 Assert.Equal(ids.Select(i => "0" + i), Ids(host));
-                Assert.Equal("70", Text(host, "label_item_count"));
+                Assert.Equal("70", host.Text("label_item_count"));
                 Assert.Equal(24, Index(host, "ISM_HB_Intervall_Box"));
 
                 // Request heartbeat, then reset the list: the unit's list is empty on the next read.
@@ -403,7 +383,7 @@ namespace BRADETO.Tests
                 Press(host, "buttonNG_Read");
                 Assert.Empty(Ids(host));
                 Assert.Equal(Color.Black, host.Do(() => host.Control<TextBox>("textBox1").BackColor));
-                Assert.Contains("> ISMLC:000", Log(host));
+                Assert.Contains("> ISMLC:000", host.Log());
 
                 // Disabled: a fixed ISMNF=0000, and the list shown is emptied.
                 AddId(host, "123456");
@@ -428,13 +408,13 @@ namespace BRADETO.Tests
 
                 // ISM module: off, then on.
                 Press(host, "readButtonIsm_Status");
-                Assert.False(Checked(host, "ISM1_EN_DIS"));
-                Assert.False(Shown(host, "ISM1_Not_detected_label"));
+                Assert.False(host.Checked("ISM1_EN_DIS"));
+                Assert.False(host.Shown("ISM1_Not_detected_label"));
                 Set(host, "ISM1_EN_DIS", true);
                 Press(host, "writeButtonIsm_Status", Yes);
                 Set(host, "ISM1_EN_DIS", false);
                 Press(host, "readButtonIsm_Status");
-                Assert.True(Checked(host, "ISM1_EN_DIS"));
+                Assert.True(host.Checked("ISM1_EN_DIS"));
 
                 // Alarm deactivation: 0, then 7.
                 Press(host, "ReadAlarmdeactivationbutton");
@@ -448,7 +428,7 @@ namespace BRADETO.Tests
                 // The activated-alarm list (Devices tab): the unit's answer shows in the log.
                 Tab(host, "Devices");
                 Press(host, "readListButton");
-                Assert.Contains("> No activated alarms", Log(host));
+                Assert.Contains("> No activated alarms", host.Log());
             }
         }
 
@@ -469,7 +449,7 @@ namespace BRADETO.Tests
             Tab(host, "Tabload");
             Assert.Contains(file, host.Do(() => host.Control<ListBox>("File_list").Items.Cast<object>().Select(o => o.ToString()).ToList()));
             host.Do(() => host.Control<ListBox>("File_list").SelectedItem = file);
-            Assert.Equal(Path.GetFileNameWithoutExtension(file), Text(host, "FileName_Text"));
+            Assert.Equal(Path.GetFileNameWithoutExtension(file), host.Text("FileName_Text"));
             Assert.Equal(new[] { "All the configuration in the unit will be overwritten...\r\r\rContinue?" }, Press(host, "load_config_file", Yes));
         }
 
@@ -479,8 +459,8 @@ namespace BRADETO.Tests
             Tab(host, "TabSave");
             Assert.False(host.Do(() => host.Control<Button>("readAllButton").Enabled));
             Press(host, "button_read_ID1");
-            Assert.Equal("00123456", Text(host, "UID_Label"));
-            Assert.Equal("123456", Text(host, "FileName_Text_Save"));
+            Assert.Equal("00123456", host.Text("UID_Label"));
+            Assert.Equal("123456", host.Text("FileName_Text_Save"));
         }
 
         [Fact]
@@ -504,18 +484,18 @@ namespace BRADETO.Tests
                 Press(host, "deleteButton", Yes);
                 Load(host, "123456.txt");
                 Press(host, "button_read_ID2");
-                Assert.Equal("123456", Text(host, "FileName_Text"));
+                Assert.Equal("123456", host.Text("FileName_Text"));
                 Tab(host, "General");
                 Press(host, "SysIDRange_Read");
-                Assert.Equal("1A2F", Text(host, "SID_Range_Label"));
+                Assert.Equal("1A2F", host.Text("SID_Range_Label"));
                 Press(host, "buttonDN_Read");
-                Assert.Equal(new[] { "Storage 12", "Building A", "4321", "+46701112233" }, new[] { "textBox_DN", "textBox_DL", "textBox_PC", "mnTextBox" }.Select(c => Text(host, c)));
+                Assert.Equal(new[] { "Storage 12", "Building A", "4321", "+46701112233" }, new[] { "textBox_DN", "textBox_DL", "textBox_PC", "mnTextBox" }.Select(c => host.Text(c)));
                 Assert.Equal(30, Number(host, "MaxResetTimeCombo"));
                 Tab(host, "GSM");
                 Press(host, "APN_buttonRead");
-                Assert.Equal(new[] { "internet.example", "alice", "secret", "05", "Thb.example.net:9000" }, new[] { "APN_textBox", "UserName_textBox", "Password_textBox", "HeartbeatInterval", "HeartbeatIP" }.Select(c => Text(host, c)));
+                Assert.Equal(new[] { "internet.example", "alice", "secret", "05", "Thb.example.net:9000" }, new[] { "APN_textBox", "UserName_textBox", "Password_textBox", "HeartbeatInterval", "HeartbeatIP" }.Select(c => host.Text(c)));
                 Press(host, "ReadBand");
-                Assert.True(Checked(host, "Band_900"));
+                Assert.True(host.Checked("Band_900"));
                 Tab(host, "ISM");
                 Press(host, "ReadDeviceModebutton");
                 Assert.Equal(1, Index(host, "Device_Mode_combo"));
@@ -529,8 +509,8 @@ namespace BRADETO.Tests
                 Load(host, "name.txt");
                 ReadId(host);
                 Assert.Equal(new[] { "The file already exists.\r\r\r Do you want to overwrite it?" }, Click(host, "readAllButton", Yes));
-                Until(host, () => Log(host).Contains(">Error with: \"CFGREQALL\""), 30, "the ERROR");
-                Assert.Contains("> DN:ERROR 5", Log(host));
+                Until(host, () => host.Log().Contains(">Error with: \"CFGREQALL\""), 30, "the ERROR");
+                Assert.Contains("> DN:ERROR 5", host.Log());
                 Assert.False(File.Exists(saved));
                 Assert.False((bool)host.Do(() => host["Save_All_CFG"]));
             }
@@ -556,31 +536,31 @@ namespace BRADETO.Tests
             {
                 // Login: SUN<nn><user>SPW<mm><password>.
                 Parse(host, "UP:SUN05aliceSPW06secret");
-                Assert.Equal("alice/secret", Text(host, "UserName_textBox") + "/" + Text(host, "Password_textBox"));
+                Assert.Equal("alice/secret", host.Text("UserName_textBox") + "/" + host.Text("Password_textBox"));
                 Parse(host, "UP:SUN03bobSPW00");
-                Assert.Equal("bob/", Text(host, "UserName_textBox") + "/" + Text(host, "Password_textBox"));
+                Assert.Equal("bob/", host.Text("UserName_textBox") + "/" + host.Text("Password_textBox"));
 
                 // Heartbeat: <interval><format>[destination], the destination only with an interval.
                 Parse(host, "HB:121Thb.example.net:9000");
-                Assert.Equal("12/1/Thb.example.net:9000", Index(host, "HeartbeatInterval") + "/" + Index(host, "HeartbeatFormat") + "/" + Text(host, "HeartbeatIP"));
+                Assert.Equal("12/1/Thb.example.net:9000", Index(host, "HeartbeatInterval") + "/" + Index(host, "HeartbeatFormat") + "/" + host.Text("HeartbeatIP"));
                 Parse(host, "HB:000Tleft.example");
-                Assert.Equal("0/0/", Index(host, "HeartbeatInterval") + "/" + Index(host, "HeartbeatFormat") + "/" + Text(host, "HeartbeatIP"));
+                Assert.Equal("0/0/", Index(host, "HeartbeatInterval") + "/" + Index(host, "HeartbeatFormat") + "/" + host.Text("HeartbeatIP"));
                 Assert.Equal("String not supported!", Parse(host, "!HB:052"));
 
                 // Band: the digit after "+WMBS: ".
                 Parse(host, "+WMBS: 1,1");
-                Assert.True(Checked(host, "Band_900"));
+                Assert.True(host.Checked("Band_900"));
                 Parse(host, "+WMBS: 7,1");
-                Assert.True(Checked(host, "Band_Auto"));
+                Assert.True(host.Checked("Band_Auto"));
 
                 // ISM module: detection flag, then enable flag.
                 Parse(host, "ISM1_Enable:11");
-                Assert.True(Checked(host, "ISM1_EN_DIS"));
+                Assert.True(host.Checked("ISM1_EN_DIS"));
                 Assert.False(host.Do(() => host.Control<Label>("ISM1_Not_detected_label").Visible));
                 Parse(host, "ISM1_Enable:00");
-                Assert.False(Checked(host, "ISM1_EN_DIS"));
+                Assert.False(host.Checked("ISM1_EN_DIS"));
                 Tab(host, "ISM");
-                Assert.True(Shown(host, "ISM1_Not_detected_label"));
+                Assert.True(host.Shown("ISM1_Not_detected_label"));
 
                 // ISMNF: <mode><interval>; the mode drives the Network Guard combo or the sender's checkbox.
                 Parse(host, "DM:1");
@@ -588,9 +568,9 @@ namespace BRADETO.Tests
                 Assert.Equal("2/24", Index(host, "NG_En_Dis_Auto_Combo") + "/" + Index(host, "ISM_HB_Intervall_Box"));
                 Parse(host, "DM:2");
                 Parse(host, "ISMNF:1255");
-                Assert.Equal("True/255", Checked(host, "NG_En_Dis_checkBox") + "/" + Index(host, "ISM_HB_Intervall_Box"));
+                Assert.Equal("True/255", host.Checked("NG_En_Dis_checkBox") + "/" + Index(host, "ISM_HB_Intervall_Box"));
                 Parse(host, "ISMNF:0006");
-                Assert.False(Checked(host, "NG_En_Dis_checkBox"));
+                Assert.False(host.Checked("NG_En_Dis_checkBox"));
 
                 // The ID list: ISMWL replaces, ISMAL appends; type 1 green, 2 red; ISMLC checks the count.
                 Parse(host, "ISMWL:0211234562654321");

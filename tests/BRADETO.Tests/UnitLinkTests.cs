@@ -84,11 +84,6 @@ namespace BRADETO.Tests
                 && host.Control<TabControl>("tabControl1").Enabled, 30, "the window to be idle");
         }
 
-        static string Log(WindowHost<FormBRADETO330i2> host)
-        {
-            return host.Do(() => host.Control<TextBox>("textBox1").Text);
-        }
-
         /// <summary>Waits for a line in the window's log (its echo of what the unit sent).</summary>
         static void WaitForLog(WindowHost<FormBRADETO330i2> host, string text, int seconds = 20)
         {
@@ -359,7 +354,7 @@ namespace BRADETO.Tests
                 WaitForLog(host, "> Stand-in unit software");
                 Idle(host);
                 Assert.Equal(new[] { "AT!CFGID?", "AT!CFGDN?", "AT!CFGSW?" }, Received(unit, "AT!CFG").Where(l => !l.Contains("=") && !l.Contains("07")));
-                Assert.Contains("> ID:00000000\r\n> OK\r\n> DN:\r\n> OK\r\n", Log(host));
+                Assert.Contains("> ID:00000000\r\n> OK\r\n> DN:\r\n> OK\r\n", host.Log());
 
                 // Factory settings: afterwards the record reads as never written.
                 Idle(host);

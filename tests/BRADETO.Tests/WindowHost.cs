@@ -60,6 +60,29 @@ namespace BRADETO.Tests
             return (C)this[name];
         }
 
+        /// <summary>The text of a control, read on the UI thread.</summary>
+        public string Text(string control)
+        {
+            return Do(() => Control<Control>(control).Text);
+        }
+
+        public bool Shown(string control)
+        {
+            return Do(() => Control<Control>(control).Visible);
+        }
+
+        /// <summary>Whether a check box or radio button is checked.</summary>
+        public bool Checked(string box)
+        {
+            return Do(() => this[box] is CheckBox ? Control<CheckBox>(box).Checked : Control<RadioButton>(box).Checked);
+        }
+
+        /// <summary>The window's log (textBox1).</summary>
+        public string Log()
+        {
+            return Text("textBox1");
+        }
+
         /// <summary>Waits until the condition, read on the UI thread, holds.</summary>
         public void WaitFor(Func<bool> condition, int seconds, string what)
         {
