@@ -9,7 +9,10 @@ runner=$(ls -d "${NUGET_PACKAGES:-$HOME/.nuget/packages}"/xunit.runner.console/2
 shim=$(mktemp -d)/ptyioctl.so
 cc -shared -fPIC -o "$shim" stubs/serial/ptyioctl.c -ldl
 export MONO_IOMAP=all
-run="mono $runner tests/BRADETO.Tests/bin/Debug/net48/BRADETO.Tests.dll -parallel none"
+# A native crash ends the run at once (Mono's crash dumper can hang after one), and a run that
+# hangs all the same is stopped after 30 minutes (the suite takes about 8).
+export MONO_DEBUG=no-gdb-backtrace
+run="timeout -k 10 1800 mono $runner tests/BRADETO.Tests/bin/Debug/net48/BRADETO.Tests.dll -parallel none"
 if [ -z "$DISPLAY" ]; then
     xvfb-run -a env LD_PRELOAD=$shim $run
 else

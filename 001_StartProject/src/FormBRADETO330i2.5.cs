@@ -41,6 +41,24 @@ namespace Start_Project
         {
             timer1.Stop();
 
+            // The modem's threads outlive the window: unhook what Form1_Load wired and close the
+            // modem's port, so that nothing of the modem reaches the closed window.
+            this.modem.Events.BasicInitializingDoneChanged -= new System.Action(this.event_modem_BasicInitializingDoneChanged);
+            this.modem.Events.ConnectedChanged -= new System.Action(this.event_modem_ConnectedChanged);
+            this.modem.Events.GsmRegStatusChanged -= new System.Action(this.event_modem_GsmRegStatusChanged);
+            this.modem.Events.SimPresentStatusChanged -= new System.Action(this.event_modem_SimPresentStatusChanged);
+            this.modem.Events.SimInitializingDoneChanged -= new System.Action(this.event_modem_SimInitializinDoneChanged);
+            this.modem.Events.ImsiChanged -= new System.Action(this.event_modem_ImsiChanged);
+            this.modem.Events.CsqRssiChanged -= new System.Action(this.event_modem_GsmCsqRssiChanged);
+            this.modem.Events.SaldoChanged -= new System.Action(this.event_modem_SaldoChanged);
+            this.modem.Events.IncomingSmsQueueEmptyChanged -= new System.Action(this.event_modem_IncomingSmsQueueEmptyChanged);
+            this.modem.Events.SentSmsQueueEmptyChanged -= new System.Action(this.event_modem_SentSmsQueueEmptyChanged);
+            this.modem.Events.SendingFailedSmsQueueEmptyChanged -= new System.Action(this.event_modem_SendingFailedSmsQueueEmptyChanged);
+            this.modem.Events.SmsDeliveryInfoQueueEmptyChanged -= new System.Action(this.event_modem_SmsDeliveryInfoQueueEmptyChanged);
+            this.modem.Events.OperatorNameChanged -= new System.Action(this.event_modem_OperatorNameChanged);
+            if (this.modem.Properties.Connected)
+                this.modem.Disconnect();
+
             mainForm = null;
             // keepRunning is cleared before the wait loop below. The loop polls every 250 ms until
             // neither serialPortReaderThread nor serialPortWriterThread is alive, and it blocks

@@ -330,6 +330,9 @@ namespace BRADETO.Tests
         [Fact]
         public void LogNumbersAndTextsSurviveARestartThatConnectsAtStart()
         {
+            List<object> raised = new List<object>();
+            UnhandledExceptionEventHandler record = (s, e) => { lock (raised) raised.Add(e.ExceptionObject); };
+            AppDomain.CurrentDomain.UnhandledException += record;
             using (StandIn modem = Modem())
             {
                 WindowHost<FormBRADETO330i2> first = Window();
@@ -380,7 +383,13 @@ namespace BRADETO.Tests
                     Assert.Equal(modem.Link, host.Do(() => host.Control<ComboBox>("cbPort").Text));
                     WaitReady(host);
                 }
+
+                // Closed while connected: the modem's threads, which go on, call the window no more.
+                System.Threading.Thread.Sleep(1000);
             }
+            AppDomain.CurrentDomain.UnhandledException -= record;
+            lock (raised)
+                Assert.Empty(raised);
         }
 
         [Fact]

@@ -95,25 +95,6 @@ namespace BRADETO.Tests
         }
 
         /// <summary>
-        /// The window's modem threads live on in this process after the window closes (in the
-        /// program the process ends with it): stop them calling the closed window.
-        /// </summary>
-        void DetachModem()
-        {
-            FieldInfo modem = typeof(T).GetField("modem", BindingFlags.Instance | BindingFlags.NonPublic);
-            if (modem == null)
-                return;
-            BRADETO.Modem.BradetoModem bradetoModem = (BRADETO.Modem.BradetoModem)modem.GetValue(Form);
-            object events = bradetoModem.Events;
-            foreach (FieldInfo field in events.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic))
-                if (field.FieldType == typeof(Action))
-                    field.SetValue(events, null);
-            // A connected modem's port threads would go on writing to a stand-in that is gone.
-            if (bradetoModem.Properties.Connected)
-                bradetoModem.Disconnect();
-        }
-
-        /// <summary>
         /// Waits for a message box (or any other modal form) on the window's thread, closes it and
         /// returns its message. With an answer, the box's button of that text (e.g. "Yes") is clicked
         /// instead of closing it.
@@ -158,7 +139,7 @@ namespace BRADETO.Tests
                 // window, and in this process (unlike the program's) nothing ends with the window.
                 Do(() => ((System.Windows.Forms.Timer)this["timer1"]).Stop());
                 Thread.Sleep(2500);
-                Form.BeginInvoke(new Action(() => { DetachModem(); Form.Close(); }));
+                Form.BeginInvoke(new Action(Form.Close));
             }
             Assert.True(_ui.Join(60000), "the window did not close");
         }
