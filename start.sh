@@ -124,6 +124,10 @@ if [ "$MODE" = i2 ] && [ "${BRADETO_MODEM:-standin}" != none ]; then
 fi
 
 # ---- the program ----
+# No sound card: the PIN's beep goes to ALSA's null device (stubs/sound/asound.conf).
+if ! grep -qs '^ *[0-9]' /proc/asound/cards; then
+    export ALSA_CONFIG_PATH="$REPO/stubs/sound/asound.conf"
+fi
 XVFB=""
 if [ -z "${DISPLAY:-}" ]; then
     XVFB="xvfb-run -a"

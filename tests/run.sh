@@ -9,6 +9,10 @@ runner=$(ls -d "${NUGET_PACKAGES:-$HOME/.nuget/packages}"/xunit.runner.console/2
 shim=$(mktemp -d)/ptyioctl.so
 cc -shared -fPIC -o "$shim" stubs/serial/ptyioctl.c -ldl
 export MONO_IOMAP=all
+# No sound card: the PIN's beep goes to ALSA's null device (stubs/sound/asound.conf).
+if ! grep -qs '^ *[0-9]' /proc/asound/cards; then
+    export ALSA_CONFIG_PATH=$PWD/stubs/sound/asound.conf
+fi
 # A native crash ends the run at once (Mono's crash dumper can hang after one), and a run that
 # hangs all the same is stopped after 30 minutes (the suite takes about 8).
 export MONO_DEBUG=no-gdb-backtrace
