@@ -14,9 +14,10 @@ if ! grep -qs '^ *[0-9]' /proc/asound/cards; then
     export ALSA_CONFIG_PATH=$PWD/stubs/sound/asound.conf
 fi
 # A native crash ends the run at once (Mono's crash dumper can hang after one), and a run that
-# hangs all the same is stopped after 30 minutes (the suite takes about 8).
+# hangs all the same is stopped after 30 minutes (the suite takes about 8). -verbose names each
+# test as it starts, so that the output tells which one a crash ended.
 export MONO_DEBUG=no-gdb-backtrace
-run="timeout -k 10 1800 mono $runner tests/BRADETO.Tests/bin/Debug/net48/BRADETO.Tests.dll -parallel none"
+run="timeout -k 10 1800 mono $runner tests/BRADETO.Tests/bin/Debug/net48/BRADETO.Tests.dll -parallel none -verbose"
 if [ -z "$DISPLAY" ]; then
     xvfb-run -a env LD_PRELOAD=$shim $run
 else
