@@ -25,11 +25,13 @@ namespace BRADETO.Tests
         static WindowHost<FormBRADETO330> Unlocked()
         {
             WindowHost<FormBRADETO330> host = Open();
-            host.WaitFor(() => (bool)host["serialPortIsOpen"], 30, "the unit's port");
-            host.Do(() => host.Control<TextBox>("passwordTextBox").Text = UnitStandIn.Pin);
-            Click(host, "extModeButton");
-            host.WaitFor(() => host.Control<Button>("readButton").Enabled, 20, "the GSM init line");
-            return host;
+            return host.Ready(() =>
+            {
+                host.WaitFor(() => (bool)host["serialPortIsOpen"], 30, "the unit's port");
+                host.Do(() => host.Control<TextBox>("passwordTextBox").Text = UnitStandIn.Pin);
+                Click(host, "extModeButton");
+                host.WaitFor(() => host.Control<Button>("readButton").Enabled, 20, "the GSM init line");
+            });
         }
 
         static void Click(WindowHost<FormBRADETO330> host, string button)

@@ -25,8 +25,7 @@ namespace BRADETO.Tests
         static WindowHost<FormBRADETO330i2> Open()
         {
             WindowHost<FormBRADETO330i2> host = UnitLinkTests.Connect();
-            UnitLinkTests.Unlock(host);
-            return host;
+            return host.Ready(() => UnitLinkTests.Unlock(host));
         }
 
         static void Tab(WindowHost<FormBRADETO330i2> host, string page)

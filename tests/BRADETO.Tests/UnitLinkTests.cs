@@ -21,8 +21,7 @@ namespace BRADETO.Tests
         {
             WindowHost<FormBRADETO330i2> host = new WindowHost<FormBRADETO330i2>(() => new FormBRADETO330i2());
             TextBox log = host.Control<TextBox>("textBox1");
-            host.WaitFor(() => log.Text.Contains("#EXT?"), 30, "the unit's greeting");
-            return host;
+            return host.Ready(() => host.WaitFor(() => log.Text.Contains("#EXT?"), 30, "the unit's greeting"));
         }
 
         /// <summary>Types the PIN as a user does and waits for external mode.</summary>

@@ -34,6 +34,24 @@ namespace BRADETO.Tests
             Assert.True(shown.WaitOne(60000), "the window did not open");
         }
 
+        /// <summary>
+        /// Runs the steps that bring the opened window to where a test starts. When one fails, the
+        /// window is closed before the failure goes on, so that it does not run into the next tests.
+        /// </summary>
+        public WindowHost<T> Ready(Action steps)
+        {
+            try
+            {
+                steps();
+            }
+            catch
+            {
+                Dispose();
+                throw;
+            }
+            return this;
+        }
+
         /// <summary>Runs f on the window's UI thread.</summary>
         public R Do<R>(Func<R> f)
         {
