@@ -36,8 +36,7 @@ namespace BRADETO.Tests
         static WindowHost<FormBRADETO330i2> Window(Func<FormBRADETO330i2> create = null)
         {
             WindowHost<FormBRADETO330i2> host = new WindowHost<FormBRADETO330i2>(create ?? (() => new FormBRADETO330i2()));
-            host.Do(() => host.Control<CheckBox>("checkBox1").Checked = false);
-            return host;
+            return host.Ready(() => host.Do(() => host.Control<CheckBox>("checkBox1").Checked = false));
         }
 
         /// <summary>On the SMS tab: choose the modem's port and press Connect.</summary>
