@@ -102,7 +102,10 @@ namespace BRADETO.Protocols
             
 
 
-            // check if it is a response we waited for
+            // check if it is a response we waited for (under the lock the timer thread takes for a timeout)
+            ProtocolRsp rsp = null;
+            ProtocolCmd.RspReceiver recv = null;
+            lock (_commandQueue)
             if (_currentCommand != null && _currentCommand.RspBuilder != null)
             {
                 try
@@ -117,12 +120,13 @@ namespace BRADETO.Protocols
 
                 if (_currentCommand.RspBuilder.IsDone)
                 {
-                    ProtocolRsp rsp = _currentCommand.RspBuilder.Response;
-					ProtocolCmd.RspReceiver recv = _currentCommand.RspReceived;
+                    rsp = _currentCommand.RspBuilder.Response;
+					recv = _currentCommand.RspReceived;
 					AbortCmd();
-					recv(ProtocolCmd.ProtocolRspEventType.Response, rsp);
                 }
             }
+            if (recv != null)
+                recv(ProtocolCmd.ProtocolRspEventType.Response, rsp);
             
         }
 
@@ -152,6 +156,9 @@ namespace BRADETO.Protocols
                 Thread.Sleep(100);
                 if (tick > 0)
                 {
+                    ProtocolCmd.RspReceiver recv = null;
+                    lock (_commandQueue) // a response may end the command on the receive thread meanwhile
+                    {
                     tick--;
                     if (tick == 0 && _currentCommand != null)
                     {
@@ -163,11 +170,13 @@ namespace BRADETO.Protocols
                         else
                         {
 							// inform user that command has failed
-							ProtocolCmd.RspReceiver recv = _currentCommand.RspReceived;
+							recv = _currentCommand.RspReceived;
 							AbortCmd();
-							recv(ProtocolCmd.ProtocolRspEventType.Timeout, null);
                         }
                     }
+                    }
+                    if (recv != null)
+                        recv(ProtocolCmd.ProtocolRspEventType.Timeout, null);
                 }
             }
         }
