@@ -160,9 +160,9 @@ namespace BRADETO.Modem
             if (Direction == Directions.Outgoing)
             { 
                 sb.Append("Ref = "); 
-                sb.Append(RefId); 
+                sb.Append(_refId); 
                 sb.Append(",");
-                sb.Append(Imsi);
+                sb.Append(_imsi);
             }
             else
             {

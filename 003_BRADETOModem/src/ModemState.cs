@@ -287,7 +287,7 @@ namespace BRADETO.Modem
 
         public void RequestUsage()
         {
-            while (_usedByThread != null && _usedByThread != Thread.CurrentThread)
+            while (Interlocked.CompareExchange(ref _usedByThread, Thread.CurrentThread, null) != null && _usedByThread != Thread.CurrentThread)
             {
             }
 

@@ -70,11 +70,26 @@ namespace BRADETO.Tests
             BradetoModem modem = new BradetoModem(link);
             BradetoSms sms = new BradetoSms("0401234567", "hello", BradetoSms.Directions.Outgoing);
             modem.Properties.OutgoingSmsQueue.AddLast(sms);
+            Assert.StartsWith("Outgoing\tRef = -1,\t", sms.ToString());   // queued: no reference or IMSI yet
             modem.Connect();
 
             WaitFor(() => modem.Properties.SentSmsQueue.Count == 1, 20);
             Assert.True(link.SentContains("hello\x1A"));
             Assert.Equal(42, sms.RefId);
+        }
+
+        [Fact]
+        public void ModemStateIsUsedByOneThreadAtATime()
+        {
+            ModemState state = new ModemState();
+            state.RequestUsage();
+            ManualResetEventSlim got = new ManualResetEventSlim();
+            Thread other = new Thread(() => { state.RequestUsage(); got.Set(); state.Release(); });
+            other.Start();
+            Assert.False(got.Wait(300), "a second thread got the state while the first held it");
+            state.Release();
+            Assert.True(got.Wait(5000));
+            other.Join();
         }
 
         [Fact]
