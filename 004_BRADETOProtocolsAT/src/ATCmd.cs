@@ -40,6 +40,10 @@ namespace BRADETO.Protocols.AT
             {
                 return true;
             }
+            if (!emptyResponseAllowed && rsp is ATRspEmpty)
+            {
+                return true;
+            }
             return false;
         }
 

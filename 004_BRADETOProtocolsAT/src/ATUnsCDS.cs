@@ -4,7 +4,7 @@ namespace BRADETO.Protocols.AT
 {
     public class ATUnsCDS:ATUns
     {
-        public enum Torae {national_number = 145, international_number = 129, empty = 0}
+        public enum Torae {national_number = 129, international_number = 145, empty = 0}
 
         private int _fo;
         private int _mr;
@@ -28,11 +28,11 @@ namespace BRADETO.Protocols.AT
             {
                 if ((args[3]).Equals("145"))
                 {
-                    _tora = Torae.national_number;
+                    _tora = Torae.international_number;
                 }
                 else if ((args[3]).Equals("129"))
                 {
-                    _tora = Torae.international_number;
+                    _tora = Torae.national_number;
                 }
                 else
                 {

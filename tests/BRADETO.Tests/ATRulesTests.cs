@@ -79,6 +79,7 @@ namespace BRADETO.Tests
 
                 ATUnsCDS cds = (ATUnsCDS)ATUns.Parse("+CDS: 6,42,\"+358401234567\",145,\"24/05/01,12:30:00+10\",\"24/05/01,12:30:05-04\",0");
                 Assert.Equal(42, cds.Mr);
+                Assert.Equal(ATUnsCDS.Torae.international_number, cds.Tora);
                 Assert.Equal(0, cds.St);
                 Assert.Equal(new DateTime(2024, 5, 1, 10, 0, 0, DateTimeKind.Utc), cds.Scts.ToUniversalTime());
                 Assert.Equal(new DateTime(2024, 5, 1, 13, 30, 5, DateTimeKind.Utc), cds.Dt.ToUniversalTime());
