@@ -60,12 +60,10 @@ namespace BRADETO.Com
         //
         void ConnectionLoop()
         {
-            smpOutQueue.WaitOne();
-            outQueue.Clear();
-            smpOutQueue.Release();
-
             OnConnectionOpened();
  
+            try
+            {
             while (!exitRequested)
             {
                 if (!tcpClient.Connected) break;
@@ -108,6 +106,11 @@ namespace BRADETO.Com
                     if (tcpClient.Client.Poll(1000000, SelectMode.SelectRead) && (tcpClient.Available == 0))
                         exitRequested = true;
                 }
+            }
+            }
+            catch (SocketException)
+            {
+                // The peer reset the connection: it is closed below as any other.
             }
 
             tcpClient.Client.Close();
@@ -190,6 +193,10 @@ namespace BRADETO.Com
                 throw new Exception(e.Message);
             }
 
+            smpOutQueue.WaitOne();
+            outQueue.Clear();
+            smpOutQueue.Release();
+
             exitRequested = false;
             Thread t = new Thread(ConnectionLoop);
             t.IsBackground = true;
@@ -238,6 +245,7 @@ namespace BRADETO.Com
 
             // Removing local memory allocations
             outQueue = null;
+            smpOutQueue.Close();
             
         }
 

@@ -100,6 +100,9 @@ namespace BRADETO.Com
             outQueue.Clear();
             eventQueue.Clear();
 
+            // Running from here on, so that a Close before the threads begin still stops them.
+            _thOutWorkerRunning = _thInWorkerRunning = _thEventWorkerRunning = _thSpPollRunning = _thCtsCheckRunning = _thInBufferDelayCounterRunning = true;
+
             Thread t1 = new Thread(OutWorker);
             t1.IsBackground = true;
             t1.Start();

@@ -43,6 +43,7 @@ namespace BRADETO.Com
 
             _serverPort = port;
             _maxNumOfClients = maxNumOfClients;
+            _serverIsRunning = true;  // at once, so that a second Start starts no second server
 
             Thread thread = new Thread(this.ServerThread);
             thread.IsBackground = true;
@@ -72,6 +73,7 @@ namespace BRADETO.Com
             catch (Exception ex)
             {
                 Console.WriteLine(ex.ToString()); 
+                _serverIsRunning = false;
                 this.OnServerStopped(); 
                 return;
             }
@@ -84,7 +86,7 @@ namespace BRADETO.Com
                 if (tcpListener.Pending() && ConnectedClients() < _maxNumOfClients)
                 {
                     TcpSocket socket = new TcpSocket(tcpListener.AcceptTcpClient());
-                    _tcpSockets.AddLast(socket);
+                    lock (_tcpSockets) _tcpSockets.AddLast(socket);
                     socket.Disconnected += new EventReceiver(this.ClientIsDisconnected);
                     this.OnClientConnected(socket);
                 }
@@ -123,6 +125,8 @@ namespace BRADETO.Com
         private void ClientIsDisconnected()
         {
             LinkedList<TcpSocket> disconnected = new LinkedList<TcpSocket>();
+            lock (_tcpSockets) // the server thread adds clients meanwhile
+            {
             foreach (TcpSocket socket in _tcpSockets)
             {
                 if (!socket.IsConnected()) disconnected.AddLast(socket);
@@ -132,6 +136,7 @@ namespace BRADETO.Com
             {
                 socket.Disconnected -= new EventReceiver(this.ClientIsDisconnected);
                 _tcpSockets.Remove(socket);
+            }
             }
             this.OnClientDisconnected();
         }
