@@ -14,7 +14,7 @@ namespace Start_Project
             {
                 if (ApplicationDeployment.IsNetworkDeployed)
                 {
-                    return ApplicationDeployment.CurrentDeployment.DataDirectory + @"\\";
+                    return ApplicationDeployment.CurrentDeployment.DataDirectory + @"\";
                 }
                 else
                 {

@@ -223,6 +223,7 @@ namespace Start_Project
                 SCF.ShowDialog(this);
             }
             else MessageBox.Show("The SMS is too long : " + temp.Length, "SMS Generator", MessageBoxButtons.OK);
+            SCF.Dispose();
         }
 
         #endregion
@@ -272,6 +273,7 @@ namespace Start_Project
             this.DrawToBitmap(img, bounds);
             Point p = new Point(100, 100);
             e.Graphics.DrawImage(img, p);
+            img.Dispose();
 
         }
 

@@ -290,6 +290,13 @@ namespace Start_Project
         /// </summary>
         void serialPort1_Disposed(object sender, EventArgs e)
         {
+            // A port closed by the reader or writer thread after an I/O error is disposed on that
+            // thread: the handler goes on on the window's thread.
+            if (InvokeRequired)
+            {
+                BeginInvoke(new EventHandler(serialPort1_Disposed), sender, e);
+                return;
+            }
             serialPort1 = null;
             if (timer1.Enabled)
             {
@@ -373,8 +380,8 @@ namespace Start_Project
                                 {
                                     serialPortIsOpen = false;
                                     // The timer's own disconnected branch later resets this
-                                    // interval to 1000 ms.
-                                    timer1.Interval = 5000;
+                                    // interval to 1000 ms. timer1 belongs to the window's thread.
+                                    BeginInvoke(new MethodInvoker(delegate { timer1.Interval = 5000; }));
                                 }
                             }
                         }
@@ -534,7 +541,14 @@ namespace Start_Project
             UsePortNameDelegate usePortDelegate =
                 new UsePortNameDelegate(UsePortNames);
 
-            this.BeginInvoke(usePortDelegate, new object[] { hs });
+            try
+            {
+                this.BeginInvoke(usePortDelegate, new object[] { hs });
+            }
+            catch (InvalidOperationException)
+            {
+                // The window has closed while the scan ran: the result has nowhere to go.
+            }
         }
 
         /// <summary>
@@ -649,8 +663,9 @@ namespace Start_Project
                 extModeButton.Visible = true;
                 devStatusLed.BackColor = Color.Red;
 
-                // Pending commands and buffered replies are discarded, so nothing queued for a
-                // lost device is sent after reconnecting.
+                // Pending commands and buffered replies are discarded, and no command awaits its
+                // reply any more, so nothing queued for a lost device is sent after reconnecting.
+                commandSent = false;
                 if (commandCollection.Count > 0)
                 {
                     bool lockTaken = false;

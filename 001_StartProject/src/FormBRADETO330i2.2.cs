@@ -201,7 +201,14 @@ namespace Start_Project
             //Begin BeginInvoke with the delegate that takes the HashSet 
             //of port names as its parameter.
             //Invoke marshals the call to UsePortNames onto the main thread.
-            BeginInvoke(dlgt__2, new object[] { hs });
+            try
+            {
+                BeginInvoke(dlgt__2, new object[] { hs });
+            }
+            catch (InvalidOperationException)
+            {
+                // The window has closed while the scan ran: the result has nowhere to go.
+            }
         }
 
         /// <summary>
@@ -396,6 +403,8 @@ namespace Start_Project
                 // External Mode
                 External_Mode_ON = false;
                 ExtMode_Label.Visible = false;
+                // No command awaits its reply any more.
+                commandSent = false;
 
                 if (commandCollection.Count > 0)
                {
@@ -850,7 +859,8 @@ namespace Start_Project
                                             ExtMode_Label.Visible = false;
                                             
                                         }
-                                        else if (commandCollection[0].Contains("ISM") || commandCollection[0].Contains("MG"))
+                                        // No command is queued while the external-mode announcement awaits #EXT?.
+                                        else if (commandCollection.Count > 0 && (commandCollection[0].Contains("ISM") || commandCollection[0].Contains("MG")))
                                         {
                                             textBox1.AppendText(">Writing ISM parameters not successful, try again !\r\n");
                                             if (readingParameters > 0)
@@ -861,7 +871,7 @@ namespace Start_Project
                                         else
                                         {
 
-                                            textBox1.AppendText(">Error with: \"" + commandCollection[0] + "\" (command or parameter(s) not supported by unit or timing ERROR.\r\n)");
+                                            textBox1.AppendText(">Error with: \"" + (commandCollection.Count > 0 ? commandCollection[0] : "") + "\" (command or parameter(s) not supported by unit or timing ERROR.\r\n)");
                                             if (readingParameters > 0)
                                             {
                                                 readingParameters--;

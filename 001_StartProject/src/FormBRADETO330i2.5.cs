@@ -464,6 +464,7 @@ namespace Start_Project
             this.DrawToBitmap(img, bounds);
             Point p = new Point(100, 100);
             e.Graphics.DrawImage(img, p);
+            img.Dispose();
         }
 
        

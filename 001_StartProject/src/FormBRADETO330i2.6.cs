@@ -108,14 +108,14 @@ namespace Start_Project
             }
 
             string savf = this.FileName_Text_Save.Text + ".txt";
-            // An existing file is deleted as soon as the user agrees to overwrite, and this
-            // happens before the connection is checked. With no connection, the old file is
-            // therefore gone and nothing new is requested.
+            // The user is asked before the connection is checked, but an existing file is deleted
+            // only when the new configuration is then requested: with no connection it stays.
             if (System.IO.File.Exists(savf))
             {
                 if (MessageBox.Show("The file already exists.\r\r\r Do you want to overwrite it?", "Writing Parameters from File", MessageBoxButtons.YesNo) == DialogResult.Yes)
                 {
-                    System.IO.File.Delete(savf);
+                    if (serialPort1.IsOpen && External_Mode_ON)
+                        System.IO.File.Delete(savf);
                 }
                 else
                 {
@@ -667,6 +667,13 @@ namespace Start_Project
             {
                 if (MessageBox.Show("Are you sure?", "Writing Parameters", MessageBoxButtons.YesNo) == DialogResult.Yes)
                 {
+                    // Checked before anything is queued, so a refused heartbeat writes nothing.
+                    if (HeartbeatInterval.Text != "00" && HeartbeatIP.Text == "")
+                    {
+                        MessageBox.Show("If Heartbeat is enabled, the IP Address and IP Port text cannot be empty!", "Writing Parameters", MessageBoxButtons.OK);
+                        return;
+                    }
+
                     string CFGAP_cmd = "CFGAP=" + APN_textBox.Text;
                     this.commandCollection.Add(CFGAP_cmd);
                     // Each credential is preceded by its length in two digits so the parts can be
@@ -675,14 +682,6 @@ namespace Start_Project
                     // width.
                     CFGAP_cmd = "CFGUP=SUN" + UserName_textBox.TextLength.ToString("00") + UserName_textBox.Text + "SPW" + Password_textBox.TextLength.ToString("00") + Password_textBox.Text;
                     this.commandCollection.Add(CFGAP_cmd);
-
-                    // This check runs after CFGAP and CFGUP are already queued, so returning here
-                    // leaves those two writes in commandCollection and drops only CFGHB.
-                    if (HeartbeatInterval.Text != "00" && HeartbeatIP.Text == "")
-                    {
-                        MessageBox.Show("If Heartbeat is enabled, the IP Address and IP Port text cannot be empty!", "Writing Parameters", MessageBoxButtons.OK);
-                        return;
-                    }
 
                     // The command is the interval text followed by the format index; for example,
                     // interval "00" with format index 2 gives "CFGHB=002". When the interval is
@@ -1085,9 +1084,17 @@ namespace Start_Project
             {
                 Byte[] sendBytes = Encoding.ASCII.GetBytes(str);
 
-                UdpClient client = new UdpClient(tbServer.Text, (int)nudPort.Value);
-                client.Send(sendBytes, sendBytes.Length);
-                client.Close();
+                try
+                {
+                    UdpClient client = new UdpClient(tbServer.Text, (int)nudPort.Value);
+                    client.Send(sendBytes, sendBytes.Length);
+                    client.Close();
+                }
+                catch (SocketException)
+                {
+                    // A server that cannot be reached loses only this copy: the caller still logs
+                    // and lists the message.
+                }
             }
         }
 

@@ -783,8 +783,10 @@ namespace Start_Project
         {
             // Fills UID_List with IDs 000001 up to the number typed in NetworkGuard_ID_Text, e.g.
             // "3" adds 000001, 000002 and 000003. It skips the duplicate and 255-entry checks of
-            // the KeyPress handler.
-            for (int i = 1; i <= Int32.Parse(NetworkGuard_ID_Text.Text); i++)
+            // the KeyPress handler. A box that holds no number adds nothing.
+            int last;
+            Int32.TryParse(NetworkGuard_ID_Text.Text, out last);
+            for (int i = 1; i <= last; i++)
             {
                 string[] addItem = new string[2]{ "0" ,i.ToString("000000")};
                 ListViewItem ID_Item = new ListViewItem(addItem);

@@ -610,6 +610,13 @@ namespace Start_Project
         /// </summary>
         void serialPort1_Disposed(object sender, EventArgs e)
         {
+            // A port closed by the reader or writer thread after an I/O error is disposed on that
+            // thread: the handler goes on on the window's thread.
+            if (InvokeRequired)
+            {
+                BeginInvoke(new EventHandler(serialPort1_Disposed), sender, e);
+                return;
+            }
             // Dropped first so that, when timer1 is off, no reference to the disposed port remains
             // in the field.
             serialPort1 = null;
@@ -790,7 +797,7 @@ namespace Start_Project
                           // Commands starting with GSM, ISM or CFG, or with MG, get an "AT!"
                           // prefix. Anything else goes out unchanged. For example, a queued
                           // "CFGREAD" is sent as "AT!CFGREAD" followed by a carriage return.
-                          if (_command.Substring(0, 3) == "GSM" || _command.Substring(0, 3) == "ISM" || _command.Substring(0, 3) == "CFG" || _command.Substring(0, 2) == "MG")
+                          if (_command.StartsWith("GSM") || _command.StartsWith("ISM") || _command.StartsWith("CFG") || _command.StartsWith("MG"))
                             {
                                  serialPort1.WriteLine("AT!" +_command);
                             }
@@ -829,8 +836,9 @@ namespace Start_Project
                                     // whether or not Close succeeded.
                                     serialPortIsOpen = false;
 
-                                    // Slows timer1 to a 5-second period after the port is lost.
-                                    timer1.Interval = 5000;
+                                    // Slows timer1 to a 5-second period after the port is lost,
+                                    // on the window's thread, which timer1 belongs to.
+                                    BeginInvoke(new MethodInvoker(delegate { timer1.Interval = 5000; }));
                                 }
                             }
                         }

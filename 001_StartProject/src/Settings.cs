@@ -127,10 +127,11 @@ namespace Start_Project
         static private void Save(Settings settings, string filename)
         {
             // Save settings to disk
-            Stream stream = File.Open(DataPath.Path + filename, FileMode.Create);
-            BinaryFormatter bformatter = new BinaryFormatter();
-            bformatter.Serialize(stream, settings);
-            stream.Close();
+            using (Stream stream = File.Open(DataPath.Path + filename, FileMode.Create))
+            {
+                BinaryFormatter bformatter = new BinaryFormatter();
+                bformatter.Serialize(stream, settings);
+            }
         }
 
         /// <summary>

@@ -117,7 +117,8 @@ namespace BRADETO.Tests
         [Fact]
         public void ConnectsAndEntersExternalModeWithThePassword()
         {
-            using (new UnitStandIn("330"))
+            UnitStandIn unit = new UnitStandIn("330");
+            using (unit)
             using (WindowHost<FormBRADETO330> host = Open())
             {
                 host.WaitFor(() => (bool)host["serialPortIsOpen"], 30, "the unit's port");
@@ -143,6 +144,21 @@ namespace BRADETO.Tests
                 foreach (string b in new[] { "readAllButton", "writeButton", "writeSpcButton", "readSpcButton", "deleteButton", "timeButton" })
                     Assert.True(host.Do(() => host.Control<Button>(b).Enabled), b);
                 Assert.Contains("> External Mode... Initialization... Please Wait...\r\n> GSM Init Ok! Waiting for commands!", host.Log());
+
+                // Unplugged while a command awaits its reply, then plugged back in: the password goes out again.
+                unit.Unit.Signal("STOP");
+                TypeIndex(host, "01");
+                Click(host, "readButton");
+                host.WaitFor(() => (bool)host["commandSent"], 20, "the read sent");
+                unit.Dispose();
+                host.WaitFor(() => !(bool)host["serialPortIsOpen"], 30, "the unit unplugged");
+                using (new UnitStandIn("330"))
+                {
+                    host.WaitFor(() => (bool)host["serialPortIsOpen"], 30, "the unit's port again");
+                    host.Do(() => host.Control<TextBox>("passwordTextBox").Text = UnitStandIn.Pin);
+                    Click(host, "extModeButton");
+                    host.WaitFor(() => host.Control<Button>("readButton").Enabled, 20, "the GSM init line after replugging");
+                }
             }
         }
 

@@ -465,14 +465,19 @@ namespace BRADETO.Tests
         [Fact]
         public void SavesAllToAFileAndLoadsAFileIntoTheUnit()
         {
-            using (new UnitStandIn("i2"))
+            UnitStandIn unit = new UnitStandIn("i2");
+            using (unit)
             using (WindowHost<FormBRADETO330i2> host = Open())
             {
                 // A file from another unit, loaded (each line sent, each OK awaited), then saved: the
                 // reply lines become CFG…=/ISM…= lines again, the band line as it stands, and records
                 // never written (nn:ATN00) are left out.
                 File.WriteAllLines(Path.Combine(host.Folder, "site1.txt"), Site1);
+                File.WriteAllLines(Path.Combine(host.Folder, "short.txt"), new[] { "AT", "CFGDN?" });
                 Load(host, "site1.txt");
+                // A line too short for a command prefix goes out as it stands (the unit refuses it).
+                Load(host, "short.txt");
+                Assert.Contains(">Error with: \"AT\"", host.Log());
                 ReadId(host);
                 Press(host, "readAllButton");
                 string saved = Path.Combine(host.Folder, "123456.txt");
@@ -512,6 +517,23 @@ namespace BRADETO.Tests
                 Assert.Contains("> DN:ERROR 5", host.Log());
                 Assert.False(File.Exists(saved));
                 Assert.False((bool)host.Do(() => host["Save_All_CFG"]));
+
+                // Plugged in again, not yet in external mode: a confirmed overwrite keeps the file,
+                // as nothing new can be requested.
+                File.WriteAllLines(saved, Site1);
+                unit.Dispose();
+                Until(host, () => !(bool)host["serialPortIsOpen"], 30, "the unit unplugged");
+                using (UnitStandIn silent = new UnitStandIn("i2"))
+                {
+                    silent.Unit.Signal("STOP");
+                    Until(host, () => (bool)host["serialPortIsOpen"], 30, "the unit plugged in");
+                    Tab(host, "General");
+                    Tab(host, "TabSave");
+                    host.Do(() => typeof(Control).GetMethod("OnDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(host.Control<PictureBox>("pictureBox8"), new object[] { EventArgs.Empty }));
+                    Set(host, "FileName_Text_Save", "123456");
+                    Assert.Equal(new[] { "The file already exists.\r\r\r Do you want to overwrite it?", "Couldn't read since there are no connections!" }, Click(host, "readAllButton", Yes, OK));
+                    Assert.True(File.Exists(saved));
+                }
             }
         }
 

@@ -419,11 +419,18 @@ namespace BRADETO.Tests
                     IPEndPoint from = null;
                     for (int i = 0; i < 3; i++)
                         datagrams.Add(Encoding.ASCII.GetString(server.Receive(ref from)));
+
+                    // A server that cannot be found loses only the relay's copy.
+                    host.Do(() => host.Control<TextBox>("tbServer").Text = "no-such-host.invalid");
+                    Receive(modem, Other, "DN:Lost");
+                    WaitRows(host, r => r.Count == 3, 60, "the SMS while the server is not found");
                 }
                 Assert.Matches("^Outgoing\tRef = 1,999010123456789\t.*\t" + Regex(Unit) + "\tCFGDN\\?$", datagrams[0]);
                 Assert.Matches("^SMS delivery\t1,999010123456789\t", datagrams[1]);
                 Assert.Matches("^Incoming\t.*\t" + Regex(Other) + "\tDN:Hall$", datagrams[2]);
-                Assert.Equal(datagrams, File.ReadAllLines(Path.Combine(host.Folder, "logfile.txt")));
+                string[] log = File.ReadAllLines(Path.Combine(host.Folder, "logfile.txt"));
+                Assert.Equal(datagrams, log.Take(3));
+                Assert.Matches("^Incoming\t.*\tDN:Lost$", log[3]);
             }
         }
 

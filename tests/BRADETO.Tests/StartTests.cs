@@ -1,3 +1,6 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
 using System.IO;
 using System.Windows.Forms;
 using Start_Project;
@@ -26,6 +29,30 @@ namespace BRADETO.Tests
             Assert.True(host.Closed);
             Assert.True(File.Exists(Path.Combine(host.Folder, "settings.osl")));
             Assert.True(File.Exists(Path.Combine(host.Folder, "logfile.txt")));
+        }
+
+        /// <summary>A port scan that ends after its window has closed is dropped, in both windows.</summary>
+        [Fact]
+        public void AScanEndingAfterTheWindowClosedIsDropped()
+        {
+            // The scans read the port table, here a pipe: each waits until the test writes to it.
+            string table = Path.Combine(Path.GetTempPath(), "bradeto-ports-" + Guid.NewGuid().ToString("N"));
+            Process.Start("mkfifo", table).WaitForExit();
+            Environment.SetEnvironmentVariable("BRADETO_WMI_SERIALPORTS", table);
+            List<object> raised = new List<object>();
+            UnhandledExceptionEventHandler record = (s, e) => { lock (raised) raised.Add(e.ExceptionObject); };
+            AppDomain.CurrentDomain.UnhandledException += record;
+            foreach (Func<Form> create in new Func<Form>[] { () => new FormBRADETO330(), () => new FormBRADETO330i2() })
+            {
+                using (new WindowHost<Form>(create))
+                    System.Threading.Thread.Sleep(2500);
+                Process.Start("sh", "-c \"exec 3<>'" + table + "'; echo >&3; sleep 1\"").WaitForExit();
+                System.Threading.Thread.Sleep(1000);
+            }
+            AppDomain.CurrentDomain.UnhandledException -= record;
+            File.Delete(table);
+            lock (raised)
+                Assert.Empty(raised);
         }
     }
 }

@@ -152,13 +152,7 @@ namespace BRADETO.Tests
         public void Dispose()
         {
             if (_ui.IsAlive)
-            {
-                // Let a port scan in flight end before the window goes: its result is handed to the
-                // window, and in this process (unlike the program's) nothing ends with the window.
-                Do(() => ((System.Windows.Forms.Timer)this["timer1"]).Stop());
-                Thread.Sleep(2500);
                 Form.BeginInvoke(new Action(Form.Close));
-            }
             Assert.True(_ui.Join(60000), "the window did not close");
         }
     }
