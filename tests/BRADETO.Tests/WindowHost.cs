@@ -68,7 +68,7 @@ namespace BRADETO.Tests
         {
             get
             {
-                FieldInfo field = typeof(T).GetField(name, BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic);
+                FieldInfo field = Form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic);
                 return field.GetValue(field.IsStatic ? null : Form);
             }
         }
@@ -152,7 +152,14 @@ namespace BRADETO.Tests
         public void Dispose()
         {
             if (_ui.IsAlive)
+            {
+                // The close must not come while a tick of the window's timer runs: Mono's
+                // Application.DoEvents in the tick would take the close's quit message, and the
+                // window's thread would run on with no window.
+                Do(() => ((System.Windows.Forms.Timer)this["timer1"]).Stop());
+                Thread.Sleep(1000);
                 Form.BeginInvoke(new Action(Form.Close));
+            }
             Assert.True(_ui.Join(60000), "the window did not close");
         }
     }
