@@ -41,7 +41,7 @@ namespace BRADETO.Tests
             return windQueryReply;
         }
 
-        static void WaitFor(Func<bool> condition, int seconds)
+        internal static void WaitFor(Func<bool> condition, int seconds)
         {
             Stopwatch sw = Stopwatch.StartNew();
             while (!condition())

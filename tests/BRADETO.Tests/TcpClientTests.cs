@@ -1,4 +1,3 @@
-using System.Diagnostics;
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
@@ -38,18 +37,11 @@ namespace BRADETO.Tests
                 byte[] block = new byte[1024];
                 for (int i = 0; i < 1000; i++)
                     client.DataSend(new DataPacket(block.Length, block));
-                Stopwatch sending = Stopwatch.StartNew();
-                while (sent < 3 && sending.Elapsed.TotalSeconds < 10)
-                    Thread.Sleep(10);
+                ModemStackTests.WaitFor(() => sent >= 3, 10);
                 Thread.Sleep(200);
                 peer.LingerState = new LingerOption(true, 0);
             }
-            Stopwatch sw = Stopwatch.StartNew();
-            while (client.IsOpen)
-            {
-                Assert.True(sw.Elapsed.TotalSeconds < 10, "the link stayed open after the reset");
-                Thread.Sleep(50);
-            }
+            ModemStackTests.WaitFor(() => !client.IsOpen, 10);   // the reset closed the link
             client.Destroy();
             listener.Stop();
         }
