@@ -29,11 +29,11 @@ if [ "${1:-}" = 330 ]; then
 fi
 
 if [ "$MODE" = 330 ]; then
-    PROJECT="$REPO/001_StartProject/BRADETO330/BRADETO330.csproj"
-    EXE="$REPO/001_StartProject/BRADETO330/bin/Debug/net48/BRADETO330.exe"
+    PROJECT="$REPO/Start_Project/BRADETO330/BRADETO330.csproj"
+    EXE="$REPO/Start_Project/BRADETO330/bin/Debug/net48/BRADETO330.exe"
 else
-    PROJECT="$REPO/001_StartProject/StartProject.csproj"
-    EXE="$REPO/001_StartProject/bin/Debug/net48/BRADETO330i2.exe"
+    PROJECT="$REPO/Start_Project/Start_Project.csproj"
+    EXE="$REPO/Start_Project/bin/Debug/net48/BRADETO330i2.exe"
 fi
 if [ ! -f "$EXE" ]; then
     echo "start.sh: building $PROJECT" >&2

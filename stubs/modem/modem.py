@@ -2,7 +2,7 @@
 # Stand-in GSM modem -- NOT the real product and not a real modem.
 #
 # A small working replacement for the Wavecom-like GSM modem that the
-# configuration tool's modem stack (003_BRADETOModem, 004_BRADETOProtocolsAT)
+# configuration tool's modem stack (BRADETO.Modem, BRADETO.Protocols.AT)
 # talks to.  It opens a pseudo-terminal, links it under a path of your choice
 # (e.g. /dev/ttyUSB9, so that SerialPort.GetPortNames() under Mono lists it)
 # and answers the AT dialogue of that stack in text mode: echo off, verbose
