@@ -38,9 +38,7 @@ namespace BRADETO.Protocols.AT
             byte srr = (byte)(fo.srr ? 1 : 0);
             byte udhi = (byte)(fo.udhi ? 1 : 0);
             byte rp = (byte)(fo.rp ? 1 : 0);
-            Byte foByte = (byte)((((rp << 7) & 0x80) | ((udhi << 6) & 0x40) | ((srr << 5) & 0x20) | ((vpf << 3) & 0x18) | ((rd << 2) & 0x04) | (mit & 0x03)));
-
-            return foByte;
+            return (byte)(((rp << 7) & 0x80) | ((udhi << 6) & 0x40) | ((srr << 5) & 0x20) | ((vpf << 3) & 0x18) | ((rd << 2) & 0x04) | (mit & 0x03));
         }
         public ATCmdCSMP(RspReceiver rspReceiver, int timeout100ms, int nRetries, Fo fo, int vp, int pid, int dcs)
             : base(rspReceiver, timeout100ms, nRetries, false)

@@ -44,7 +44,6 @@ namespace BRADETO.Protocols.AT
                 }
             }
             list.Add(stringBuilder.ToString());
-            stringBuilder = new StringBuilder();
 
             return list.ToArray();
         }

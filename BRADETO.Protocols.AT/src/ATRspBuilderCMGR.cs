@@ -36,15 +36,14 @@ namespace BRADETO.Protocols.AT
                         phone = args[1];
 
                         // Mon,02/01/06,22:20:06-20
-                        string[] splitIt = args[3].Split(',');
-                        string day = splitIt[0];
-                        string[] splitIt2 = args[3].Split(',');
-                        string timestamp = splitIt2[1];
-                        day = day.Replace('/', '-');
-                        string dateString = timestamp.Substring(0, 8);
-                        Int16 tz = Convert.ToInt16(timestamp.Substring(8, 3));
+                        string[] dateAndTime = args[3].Split(',');
+                        string date = dateAndTime[0];
+                        string timeAndZone = dateAndTime[1];
+                        date = date.Replace('/', '-');
+                        string time = timeAndZone.Substring(0, 8);
+                        Int16 tz = Convert.ToInt16(timeAndZone.Substring(8, 3));
                         TimeSpan ts = new TimeSpan(0, tz * 15, 0);
-                        timeStamp = DateTime.ParseExact(day + " " + dateString, "yy-MM-dd HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture).Subtract(ts).ToLocalTime();
+                        timeStamp = DateTime.ParseExact(date + " " + time, "yy-MM-dd HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture).Subtract(ts).ToLocalTime();
 
                         awaitingText = true;
                         rsp = new ATRspCMGR(stat, new SMS(phone, "", timeStamp));

@@ -50,24 +50,21 @@ namespace BRADETO.Protocols.AT
 
         public static DateTime AtRspParseTime(string dateTime)
         {
-            string timeZonePart = dateTime.Split(',')[0];
-            string date = dateTime.Split(',')[1];
+            string datePart = dateTime.Split(',')[0];
+            string timeAndZone = dateTime.Split(',')[1];
 
             // Make [DATE] in the form: yy-MM-dd HH:mm:ss
-            string convDate = timeZonePart.Replace('/', '-');
-            string time = date.Substring(0,8);
+            string convDate = datePart.Replace('/', '-');
+            string time = timeAndZone.Substring(0,8);
 
             // GMT Offset in quarters.
-            int gmtOffset = Convert.ToInt16(date.Substring(8, 3));
+            int gmtOffset = Convert.ToInt16(timeAndZone.Substring(8, 3));
 
             // Creates a datetime representing date & time in specified fields of dateTime object
-            DateTime leCodeFurtadoDateTime = DateTime.ParseExact(convDate + " " + time, "yy-MM-dd HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture);
+            DateTime parsedDateTime = DateTime.ParseExact(convDate + " " + time, "yy-MM-dd HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture);
 
-            // Executes GMT conversions and adjustments to Localtime
-            DateTime rta = leCodeFurtadoDateTime.Subtract(new TimeSpan(0, gmtOffset * 15, 0)).ToLocalTime();
-
-            // Returns the time in local time zone
-            return rta;
+            // Executes GMT conversions and adjustments to Localtime, and returns the time in local time zone
+            return parsedDateTime.Subtract(new TimeSpan(0, gmtOffset * 15, 0)).ToLocalTime();
         }
 
         public override string IdString

@@ -34,14 +34,14 @@ namespace BRADETO.Protocols.AT
                 throw new Exception("Not a valid +WIND arg string");
             }
 
-            int bitmask = Convert.ToInt32(args[0]);
+            int indication = Convert.ToInt32(args[0]);
 
-            if ((bitmask < 0) || (bitmask>16))
+            if ((indication < 0) || (indication>16))
             {
                 throw new Exception("First argument of +WIND is out of range");
             }
 
-            _indication = (Indications)bitmask;
+            _indication = (Indications)indication;
         }
 
         public Indications Indication
