@@ -361,12 +361,12 @@ namespace BRADETO.Modem
 
     protected override bool Started()
     {
-      if ( _modemState.SimInitializingDone == true )
+      if ( _modemState.SimInitializingDone )
       {
         if ( _modemState.GsmRegStatus == ModemState.GsmRegStatuses.Registered ||
              _modemState.GsmRegStatus == ModemState.GsmRegStatuses.Roaming )
         {
-          if ( _modemState.SaldoCheckRequested == true )
+          if ( _modemState.SaldoCheckRequested )
           {
             _modemState.SaldoCheckRequested = false;
             

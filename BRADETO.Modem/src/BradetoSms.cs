@@ -45,7 +45,6 @@ namespace BRADETO.Modem
             _refId = -1;
             _phoneNumber = phoneNumber;
             _text = text;
-            _baseStationTimeStampNotSet = false;
             _baseStationTimeStamp = DateTime.MinValue;
             _baseStationTimeStampNotSet = true;
             _creationOfThisSmsObjectTimeStamp = DateTime.Now;
@@ -58,7 +57,6 @@ namespace BRADETO.Modem
             _refId = -1;
             _phoneNumber = phoneNumber;
             _text = text;
-            _baseStationTimeStampNotSet = false;
             _baseStationTimeStamp = DateTime.MinValue;
             _baseStationTimeStampNotSet = true;
             _creationOfThisSmsObjectTimeStamp = DateTime.Now;
