@@ -46,16 +46,16 @@ namespace Start_Project
                         // The two named indexes map to the fixed codes "00" and "01", and any
                         // other entry is used as typed. Choosing "05" gives the prefix "CFG05="
                         // and choosing "UN" gives "CFG00=".
-                        string tmp = "";
+                        string indexCode = "";
                         if (indexComboBox.Text == "UN")
-                            tmp = "00";
+                            indexCode = "00";
                         else if (indexComboBox.Text == "PB")
-                            tmp = "01";
+                            indexCode = "01";
                         else
-                            tmp = indexComboBox.Text;
-                        // tmp is kept so that every command started after a split repeats this
+                            indexCode = indexComboBox.Text;
+                        // indexCode is kept so that every command started after a split repeats this
                         // same prefix.
-                        output = "CFG" + tmp + "=";
+                        output = "CFG" + indexCode + "=";
 
                         #region ATN
                         // Text fields are written as the tag, the text length as two digits, then
@@ -77,7 +77,7 @@ namespace Start_Project
                                 // opens a new command, such as "CFG05=ATN10" followed by the 10
                                 // characters.
                                 commandCollection.Add(output);
-                                output = "CFG" + tmp + "=" + "ATN" + length.ToString("00") + atnTextBox.Text;
+                                output = "CFG" + indexCode + "=" + "ATN" + length.ToString("00") + atnTextBox.Text;
                             }
 
                         }
@@ -107,7 +107,7 @@ namespace Start_Project
                                 // Same encoding as the branch above, placed at the start of a new
                                 // command.
                                 commandCollection.Add(output);
-                                output = "CFG" + tmp + "=" + "ATN" + length.ToString("00");
+                                output = "CFG" + indexCode + "=" + "ATN" + length.ToString("00");
                                 if (atnRadioButton1.Checked)
                                     output = output + "1";
                                 else
@@ -131,7 +131,7 @@ namespace Start_Project
                                 commandCollection.Add(output);
                                 // After a split the new command starts with BUZ, for example
                                 // "CFG05=BUZ05".
-                                output = "CFG" + tmp + "=" + "BUZ" + buzNumericUpDown.Value.ToString("00");
+                                output = "CFG" + indexCode + "=" + "BUZ" + buzNumericUpDown.Value.ToString("00");
                             }
                         }
                         #endregion
@@ -147,7 +147,7 @@ namespace Start_Project
                                 // As with BUZ, the spinner value opens the new command right after
                                 // the prefix.
                                 commandCollection.Add(output);
-                                output = "CFG" + tmp + "=" + "RLY" + rlyNumericUpDown.Value.ToString("00");
+                                output = "CFG" + indexCode + "=" + "RLY" + rlyNumericUpDown.Value.ToString("00");
                             }
                         }
                         #endregion
@@ -172,7 +172,7 @@ namespace Start_Project
                                 // The new command carries DTC first, followed by whichever later
                                 // fields still fit.
                                 commandCollection.Add(output);
-                                output = "CFG" + tmp + "=" + "DTC";
+                                output = "CFG" + indexCode + "=" + "DTC";
                                 if (dtcRadioButton1.Checked)
                                     output = output + "1";
                                 else if (dtcRadioButton2.Checked)
@@ -198,7 +198,7 @@ namespace Start_Project
                                 // DTS moves to the new command with its length digits, so the unit
                                 // still gets the full entry in one piece.
                                 commandCollection.Add(output);
-                                output = "CFG" + tmp + "=" + "DTS" + length.ToString("00") + dtsTextBox.Text;
+                                output = "CFG" + indexCode + "=" + "DTS" + length.ToString("00") + dtsTextBox.Text;
                             }
                         }
                         #endregion
@@ -219,7 +219,7 @@ namespace Start_Project
                             else
                             {
                                 commandCollection.Add(output);
-                                output = "CFG" + tmp + "=" + "N01" + length.ToString("00") + n01TextBox.Text;
+                                output = "CFG" + indexCode + "=" + "N01" + length.ToString("00") + n01TextBox.Text;
                             }
                         }
                         #endregion
@@ -237,7 +237,7 @@ namespace Start_Project
                             else
                             {
                                 commandCollection.Add(output);
-                                output = "CFG" + tmp + "=" + "T01" + length.ToString("00") + t01TextBox.Text;
+                                output = "CFG" + indexCode + "=" + "T01" + length.ToString("00") + t01TextBox.Text;
                             }
                         }
                         #endregion
@@ -256,7 +256,7 @@ namespace Start_Project
                                 // A flag that does not fit starts a new command of its own, such
                                 // as "CFG05=t0100".
                                 commandCollection.Add(output);
-                                output = "CFG" + tmp + "=" + "t0100";
+                                output = "CFG" + indexCode + "=" + "t0100";
                             }
                         }
                         #endregion
@@ -270,7 +270,7 @@ namespace Start_Project
                             else
                             {
                                 commandCollection.Add(output);
-                                output = "CFG" + tmp + "=" + "t0200";
+                                output = "CFG" + indexCode + "=" + "t0200";
                             }
                         }
                         #endregion
@@ -282,7 +282,7 @@ namespace Start_Project
                             else
                             {
                                 commandCollection.Add(output);
-                                output = "CFG" + tmp + "=" + "t0300";
+                                output = "CFG" + indexCode + "=" + "t0300";
                             }
                         }
                         #endregion
@@ -294,7 +294,7 @@ namespace Start_Project
                             else
                             {
                                 commandCollection.Add(output);
-                                output = "CFG" + tmp + "=" + "t0400";
+                                output = "CFG" + indexCode + "=" + "t0400";
                             }
                         }
                         #endregion
@@ -306,7 +306,7 @@ namespace Start_Project
                             else
                             {
                                 commandCollection.Add(output);
-                                output = "CFG" + tmp + "=" + "t0500";
+                                output = "CFG" + indexCode + "=" + "t0500";
                             }
                         }
                         #endregion
@@ -318,7 +318,7 @@ namespace Start_Project
                             else
                             {
                                 commandCollection.Add(output);
-                                output = "CFG" + tmp + "=" + "t0600";
+                                output = "CFG" + indexCode + "=" + "t0600";
                             }
                         }
                         #endregion
@@ -330,7 +330,7 @@ namespace Start_Project
                             else
                             {
                                 commandCollection.Add(output);
-                                output = "CFG" + tmp + "=" + "t0700";
+                                output = "CFG" + indexCode + "=" + "t0700";
                             }
                         }
                         #endregion
@@ -342,7 +342,7 @@ namespace Start_Project
                             else
                             {
                                 commandCollection.Add(output);
-                                output = "CFG" + tmp + "=" + "t0800";
+                                output = "CFG" + indexCode + "=" + "t0800";
                             }
                         }
                         #endregion
@@ -354,7 +354,7 @@ namespace Start_Project
                             else
                             {
                                 commandCollection.Add(output);
-                                output = "CFG" + tmp + "=" + "t0900";
+                                output = "CFG" + indexCode + "=" + "t0900";
                             }
                         }
                         #endregion
@@ -367,7 +367,7 @@ namespace Start_Project
                             else
                             {
                                 commandCollection.Add(output);
-                                output = "CFG" + tmp + "=" + "t1000";
+                                output = "CFG" + indexCode + "=" + "t1000";
                             }
                         }
                         #endregion
@@ -384,7 +384,7 @@ namespace Start_Project
                             else
                             {
                                 commandCollection.Add(output);
-                                output = "CFG" + tmp + "=" + "N02" + length.ToString("00") + n02TextBox.Text;
+                                output = "CFG" + indexCode + "=" + "N02" + length.ToString("00") + n02TextBox.Text;
                             }
                         }
                         #endregion
@@ -399,7 +399,7 @@ namespace Start_Project
                             else
                             {
                                 commandCollection.Add(output);
-                                output = "CFG" + tmp + "=" + "T02" + length.ToString("00") + t02TextBox.Text;
+                                output = "CFG" + indexCode + "=" + "T02" + length.ToString("00") + t02TextBox.Text;
                             }
                         }
                         #endregion
@@ -416,7 +416,7 @@ namespace Start_Project
                             else
                             {
                                 commandCollection.Add(output);
-                                output = "CFG" + tmp + "=" + "N03" + length.ToString("00") + n03TextBox.Text;
+                                output = "CFG" + indexCode + "=" + "N03" + length.ToString("00") + n03TextBox.Text;
                             }
                         }
                         #endregion
@@ -431,7 +431,7 @@ namespace Start_Project
                             else
                             {
                                 commandCollection.Add(output);
-                                output = "CFG" + tmp + "=" + "T03" + length.ToString("00") + t03TextBox.Text;
+                                output = "CFG" + indexCode + "=" + "T03" + length.ToString("00") + t03TextBox.Text;
                             }
                         }
                         #endregion
@@ -446,7 +446,7 @@ namespace Start_Project
                             else
                             {
                                 commandCollection.Add(output);
-                                output = "CFG" + tmp + "=" + "N04" + length.ToString("00") + n04TextBox.Text;
+                                output = "CFG" + indexCode + "=" + "N04" + length.ToString("00") + n04TextBox.Text;
                             }
                         }
                         #endregion
@@ -461,7 +461,7 @@ namespace Start_Project
                             else
                             {
                                 commandCollection.Add(output);
-                                output = "CFG" + tmp + "=" + "T04" + length.ToString("00") + t04TextBox.Text;
+                                output = "CFG" + indexCode + "=" + "T04" + length.ToString("00") + t04TextBox.Text;
                             }
                         }
                         #endregion
@@ -476,7 +476,7 @@ namespace Start_Project
                             else
                             {
                                 commandCollection.Add(output);
-                                output = "CFG" + tmp + "=" + "N05" + length.ToString("00") + n05TextBox.Text;
+                                output = "CFG" + indexCode + "=" + "N05" + length.ToString("00") + n05TextBox.Text;
                             }
                         }
                         #endregion
@@ -491,7 +491,7 @@ namespace Start_Project
                             else
                             {
                                 commandCollection.Add(output);
-                                output = "CFG" + tmp + "=" + "T05" + length.ToString("00") + t05TextBox.Text;
+                                output = "CFG" + indexCode + "=" + "T05" + length.ToString("00") + t05TextBox.Text;
                             }
                         }
                         #endregion
@@ -506,7 +506,7 @@ namespace Start_Project
                             else
                             {
                                 commandCollection.Add(output);
-                                output = "CFG" + tmp + "=" + "N06" + length.ToString("00") + n06TextBox.Text;
+                                output = "CFG" + indexCode + "=" + "N06" + length.ToString("00") + n06TextBox.Text;
                             }
                         }
                         #endregion
@@ -521,7 +521,7 @@ namespace Start_Project
                             else
                             {
                                 commandCollection.Add(output);
-                                output = "CFG" + tmp + "=" + "T06" + length.ToString("00") + t06TextBox.Text;
+                                output = "CFG" + indexCode + "=" + "T06" + length.ToString("00") + t06TextBox.Text;
                             }
                         }
                         #endregion
@@ -536,7 +536,7 @@ namespace Start_Project
                             else
                             {
                                 commandCollection.Add(output);
-                                output = "CFG" + tmp + "=" + "N07" + length.ToString("00") + n07TextBox.Text;
+                                output = "CFG" + indexCode + "=" + "N07" + length.ToString("00") + n07TextBox.Text;
                             }
                         }
                         #endregion
@@ -551,7 +551,7 @@ namespace Start_Project
                             else
                             {
                                 commandCollection.Add(output);
-                                output = "CFG" + tmp + "=" + "T07" + length.ToString("00") + t07TextBox.Text;
+                                output = "CFG" + indexCode + "=" + "T07" + length.ToString("00") + t07TextBox.Text;
                             }
                         }
                         #endregion
@@ -566,7 +566,7 @@ namespace Start_Project
                             else
                             {
                                 commandCollection.Add(output);
-                                output = "CFG" + tmp + "=" + "N08" + length.ToString("00") + n08TextBox.Text;
+                                output = "CFG" + indexCode + "=" + "N08" + length.ToString("00") + n08TextBox.Text;
                             }
                         }
                         #endregion
@@ -581,7 +581,7 @@ namespace Start_Project
                             else
                             {
                                 commandCollection.Add(output);
-                                output = "CFG" + tmp + "=" + "T08" + length.ToString("00") + t08TextBox.Text;
+                                output = "CFG" + indexCode + "=" + "T08" + length.ToString("00") + t08TextBox.Text;
                             }
                         }
                         #endregion
@@ -596,7 +596,7 @@ namespace Start_Project
                             else
                             {
                                 commandCollection.Add(output);
-                                output = "CFG" + tmp + "=" + "N09" + length.ToString("00") + n09TextBox.Text;
+                                output = "CFG" + indexCode + "=" + "N09" + length.ToString("00") + n09TextBox.Text;
                             }
                         }
                         #endregion
@@ -611,7 +611,7 @@ namespace Start_Project
                             else
                             {
                                 commandCollection.Add(output);
-                                output = "CFG" + tmp + "=" + "T09" + length.ToString("00") + t09TextBox.Text;
+                                output = "CFG" + indexCode + "=" + "T09" + length.ToString("00") + t09TextBox.Text;
                             }
                         }
                         #endregion
@@ -628,7 +628,7 @@ namespace Start_Project
                             else
                             {
                                 commandCollection.Add(output);
-                                output = "CFG" + tmp + "=" + "N10" + length.ToString("00") + n10TextBox.Text;
+                                output = "CFG" + indexCode + "=" + "N10" + length.ToString("00") + n10TextBox.Text;
                             }
                         }
                         #endregion
@@ -645,7 +645,7 @@ namespace Start_Project
                             else
                             {
                                 commandCollection.Add(output);
-                                output = "CFG" + tmp + "=" + "T10" + length.ToString("00") + t10TextBox.Text;
+                                output = "CFG" + indexCode + "=" + "T10" + length.ToString("00") + t10TextBox.Text;
                             }
                         }
                         #endregion
@@ -776,8 +776,7 @@ namespace Start_Project
                 );
                 if (result == DialogResult.Yes)
                 {
-                    string output = "CFGDELALL";
-                    commandCollection.Add(output);
+                    commandCollection.Add("CFGDELALL");
                 }
 
             }
@@ -798,8 +797,7 @@ namespace Start_Project
         {
             if (serialPort1.IsOpen && devStatusLed.BackColor == Color.Green)
             {
-                string output = "CFGREQALL";
-                commandCollection.Add(output);
+                commandCollection.Add("CFGREQALL");
             }
             else
             {
@@ -824,8 +822,7 @@ namespace Start_Project
                 {
                     // The password is queued exactly as typed, with no "CFG" prefix or framing,
                     // and passSent records that it was queued.
-                    string output = passwordTextBox.Text;
-                    commandCollection.Add(output);
+                    commandCollection.Add(passwordTextBox.Text);
                     passSent = true;
                 }
                 else
@@ -862,8 +859,7 @@ namespace Start_Project
         {
             if (serialPort1.IsOpen && devStatusLed.BackColor == Color.Green)
             {
-                string cmd = "CFGMN?";
-                commandCollection.Add(cmd);
+                commandCollection.Add("CFGMN?");
                 readingParameters = true;
             }
             else

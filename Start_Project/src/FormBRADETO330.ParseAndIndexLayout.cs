@@ -538,7 +538,7 @@ namespace Start_Project
                 // digits, so the result is always "AT!CDT" plus twelve digits in year, month, day,
                 // hour, minute, second order. For example, month 3 becomes "03", and year % 100
                 // keeps only the last two digits of the year.
-                string buff = string.Format(System.Globalization.CultureInfo.InvariantCulture,
+                string command = string.Format(System.Globalization.CultureInfo.InvariantCulture,
                     "AT!CDT{0:D2}{1:D2}{2:D2}{3:D2}{4:D2}{5:D2}",
                     now.Year % 100,
                     now.Month,
@@ -548,7 +548,7 @@ namespace Start_Project
                     now.Second);
 
                 // The command is added to commandCollection rather than written to the port here.
-                commandCollection.Add(buff);
+                commandCollection.Add(command);
             }
             else
                 MessageBox.Show("Couldn't write since there are no connections!");

@@ -26,7 +26,7 @@ namespace Start_Project
         /// </summary>
         private void button1_Click_1(object sender, System.EventArgs e)
         {
-            SMS_Form SCF = new SMS_Form();
+            SMS_Form smsForm = new SMS_Form();
             // "UN" and "PB" map to fixed codes; any other entry, including an empty one, is used
             // verbatim, so an empty combo gives "CFG?" and "CFG=".
             String index = "";
@@ -35,195 +35,195 @@ namespace Start_Project
             else index = indexComboBox.Text;
 
             // For "PB" the query text is "CFG01?".
-            SCF.textBox2.Text = "CFG" + index + "?";
-            String temp = "CFG" + index + "=";
+            smsForm.textBox2.Text = "CFG" + index + "?";
+            String setCommand = "CFG" + index + "=";
             int len = 0;
             if (atnCheckBox.Checked)
             {
                 // The length is formatted with "00", so 7 becomes "07", while 100 or more prints
                 // three digits.
                 len = atnTextBox.TextLength;
-                temp = temp + "ATN" + len.ToString("00") + atnTextBox.Text;
+                setCommand = setCommand + "ATN" + len.ToString("00") + atnTextBox.Text;
             }
             // This second ATN option always writes length 01 and a single digit. If both ATN boxes
             // are checked, two ATN segments are emitted.
             if (atnCheckBox2.Checked)
             {
                 len = 1;
-                temp = temp + "ATN" + len.ToString("00") + (atnRadioButton1.Checked ? "1" : "0");
+                setCommand = setCommand + "ATN" + len.ToString("00") + (atnRadioButton1.Checked ? "1" : "0");
             }
             // NumericUpDown.Value is a decimal, so a value of 5 formats as "05".
-            if (buzCheckBox.Checked) temp = temp + "BUZ" + buzNumericUpDown.Value.ToString("00");
-            if (rlyCheckBox.Checked) temp = temp + "RLY" + rlyNumericUpDown.Value.ToString("00");
+            if (buzCheckBox.Checked) setCommand = setCommand + "BUZ" + buzNumericUpDown.Value.ToString("00");
+            if (rlyCheckBox.Checked) setCommand = setCommand + "RLY" + rlyNumericUpDown.Value.ToString("00");
             // Radio 1 maps to "1", radio 2 to "0" and radio 3 to "2". If none is checked, a bare
             // "DTC" is appended.
             if (dtcCheckBox.Checked)
             {
-                temp += "DTC";
-                if (dtcRadioButton1.Checked) temp += "1";
-                if (dtcRadioButton2.Checked) temp += "0";
-                if (dtcRadioButton3.Checked) temp += "2";
+                setCommand += "DTC";
+                if (dtcRadioButton1.Checked) setCommand += "1";
+                if (dtcRadioButton2.Checked) setCommand += "0";
+                if (dtcRadioButton3.Checked) setCommand += "2";
             }
             if (dtsCheckBox.Checked)
             {
                 len = dtsTextBox.TextLength;
-                temp = temp + "DTS" + len.ToString("00") + dtsTextBox.Text;
+                setCommand = setCommand + "DTS" + len.ToString("00") + dtsTextBox.Text;
             }
 
             // Segment order is fixed: N01 and T01 first, then the info flags, then N02 to T10.
             if (n01CheckBox.Checked)
             {
                 len = n01TextBox.TextLength;
-                temp = temp + "N01" + len.ToString("00") + n01TextBox.Text;
+                setCommand = setCommand + "N01" + len.ToString("00") + n01TextBox.Text;
             }
             if (t01CheckBox.Checked)
             {
                 len = t01TextBox.TextLength;
-                temp = temp + "T01" + len.ToString("00") + t01TextBox.Text;
+                setCommand = setCommand + "T01" + len.ToString("00") + t01TextBox.Text;
             }
             // Info flags add a fixed five-character segment with a lowercase t and no text.
             // info01CheckBox_CheckedChanged unchecks t01CheckBox, so T01 and "t0100" are not both
             // sent.
             if (info01CheckBox.Checked)
             {
-                temp += "t0100";
+                setCommand += "t0100";
             }
             if (info02CheckBox.Checked)
             {
-                temp += "t0200";
+                setCommand += "t0200";
             }
             if (info03CheckBox.Checked)
             {
-                temp += "t0300";
+                setCommand += "t0300";
             }
             if (info04CheckBox.Checked)
             {
-                temp += "t0400";
+                setCommand += "t0400";
             }
             if (info05CheckBox.Checked)
             {
-                temp += "t0500";
+                setCommand += "t0500";
             }
             if (info06CheckBox.Checked)
             {
-                temp += "t0600";
+                setCommand += "t0600";
             }
             if (info07CheckBox.Checked)
             {
-                temp += "t0700";
+                setCommand += "t0700";
             }
             if (info08CheckBox.Checked)
             {
-                temp += "t0800";
+                setCommand += "t0800";
             }
             if (info09CheckBox.Checked)
             {
-                temp += "t0900";
+                setCommand += "t0900";
             }
             if (info10CheckBox.Checked)
             {
-                temp += "t1000";
+                setCommand += "t1000";
             }
             if (n02CheckBox.Checked)
             {
                 len = n02TextBox.TextLength;
-                temp = temp + "N02" + len.ToString("00") + n02TextBox.Text;
+                setCommand = setCommand + "N02" + len.ToString("00") + n02TextBox.Text;
             }
             if (t02CheckBox.Checked)
             {
                 len = t02TextBox.TextLength;
-                temp = temp + "T02" + len.ToString("00") + t02TextBox.Text;
+                setCommand = setCommand + "T02" + len.ToString("00") + t02TextBox.Text;
             }
             if (n03CheckBox.Checked)
             {
                 len = n03TextBox.TextLength;
-                temp = temp + "N03" + len.ToString("00") + n03TextBox.Text;
+                setCommand = setCommand + "N03" + len.ToString("00") + n03TextBox.Text;
             }
             if (t03CheckBox.Checked)
             {
                 len = t03TextBox.TextLength;
-                temp = temp + "T03" + len.ToString("00") + t03TextBox.Text;
+                setCommand = setCommand + "T03" + len.ToString("00") + t03TextBox.Text;
             }
             if (n04CheckBox.Checked)
             {
                 len = n04TextBox.TextLength;
-                temp = temp + "N04" + len.ToString("00") + n04TextBox.Text;
+                setCommand = setCommand + "N04" + len.ToString("00") + n04TextBox.Text;
             }
             if (t04CheckBox.Checked)
             {
                 len = t04TextBox.TextLength;
-                temp = temp + "T04" + len.ToString("00") + t04TextBox.Text;
+                setCommand = setCommand + "T04" + len.ToString("00") + t04TextBox.Text;
             }
             if (n05CheckBox.Checked)
             {
                 len = n05TextBox.TextLength;
-                temp = temp + "N05" + len.ToString("00") + n05TextBox.Text;
+                setCommand = setCommand + "N05" + len.ToString("00") + n05TextBox.Text;
             }
             if (t05CheckBox.Checked)
             {
                 len = t05TextBox.TextLength;
-                temp = temp + "T05" + len.ToString("00") + t05TextBox.Text;
+                setCommand = setCommand + "T05" + len.ToString("00") + t05TextBox.Text;
             }
             if (n06CheckBox.Checked)
             {
                 len = n06TextBox.TextLength;
-                temp = temp + "N06" + len.ToString("00") + n06TextBox.Text;
+                setCommand = setCommand + "N06" + len.ToString("00") + n06TextBox.Text;
             }
             if (t06CheckBox.Checked)
             {
                 len = t06TextBox.TextLength;
-                temp = temp + "T06" + len.ToString("00") + t06TextBox.Text;
+                setCommand = setCommand + "T06" + len.ToString("00") + t06TextBox.Text;
             }
             if (n07CheckBox.Checked)
             {
                 len = n07TextBox.TextLength;
-                temp = temp + "N07" + len.ToString("00") + n07TextBox.Text;
+                setCommand = setCommand + "N07" + len.ToString("00") + n07TextBox.Text;
             }
             if (t07CheckBox.Checked)
             {
                 len = t07TextBox.TextLength;
-                temp = temp + "T07" + len.ToString("00") + t07TextBox.Text;
+                setCommand = setCommand + "T07" + len.ToString("00") + t07TextBox.Text;
             }
             if (n08CheckBox.Checked)
             {
                 len = n08TextBox.TextLength;
-                temp = temp + "N08" + len.ToString("00") + n08TextBox.Text;
+                setCommand = setCommand + "N08" + len.ToString("00") + n08TextBox.Text;
             }
             if (t08CheckBox.Checked)
             {
                 len = t08TextBox.TextLength;
-                temp = temp + "T08" + len.ToString("00") + t08TextBox.Text;
+                setCommand = setCommand + "T08" + len.ToString("00") + t08TextBox.Text;
             }
             if (n09CheckBox.Checked)
             {
                 len = n09TextBox.TextLength;
-                temp = temp + "N09" + len.ToString("00") + n09TextBox.Text;
+                setCommand = setCommand + "N09" + len.ToString("00") + n09TextBox.Text;
             }
             if (t09CheckBox.Checked)
             {
                 len = t09TextBox.TextLength;
-                temp = temp + "T09" + len.ToString("00") + t09TextBox.Text;
+                setCommand = setCommand + "T09" + len.ToString("00") + t09TextBox.Text;
             }
             if (n10CheckBox.Checked)
             {
                 len = n10TextBox.TextLength;
-                temp = temp + "N10" + len.ToString("00") + n10TextBox.Text;
+                setCommand = setCommand + "N10" + len.ToString("00") + n10TextBox.Text;
             }
             if (t10CheckBox.Checked)
             {
                 len = t10TextBox.TextLength;
-                temp = temp + "T10" + len.ToString("00") + t10TextBox.Text;
+                setCommand = setCommand + "T10" + len.ToString("00") + t10TextBox.Text;
             }
 
             // The limit counts the whole string, prefix included. "CFG01=" plus a 7-character T01
             // segment ("T0105Hello") is 16 characters, which is well inside the limit.
-            if (temp.Length < 155)
+            if (setCommand.Length < 155)
             {
-                SCF.textBox1.Text = temp;
-                SCF.ShowDialog(this);
+                smsForm.textBox1.Text = setCommand;
+                smsForm.ShowDialog(this);
             }
-            else MessageBox.Show("The SMS is too long : " + temp.Length, "SMS Generator", MessageBoxButtons.OK);
-            SCF.Dispose();
+            else MessageBox.Show("The SMS is too long : " + setCommand.Length, "SMS Generator", MessageBoxButtons.OK);
+            smsForm.Dispose();
         }
 
         #endregion

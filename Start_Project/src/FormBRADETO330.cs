@@ -342,10 +342,8 @@ namespace Start_Project
             {
                 if (serialPortIsOpen && commandCollection.Count > 0 && !commandSent)
                 {
-                    bool lockTaken = false;
-                    try
+                    lock (commandCollection)
                     {
-                        System.Threading.Monitor.Enter(commandCollection, ref lockTaken);
                         try
                         {
                             message = commandCollection[0];
@@ -402,11 +400,6 @@ namespace Start_Project
                             /* Ignore; a nonblocking issue */
                         }
                     }
-                    finally
-                    {
-                        if (lockTaken)
-                            System.Threading.Monitor.Exit(commandCollection);
-                    }
                 }
 
                 Thread.Sleep(100);
@@ -432,18 +425,11 @@ namespace Start_Project
 
                         if (message.Length > 0)
                         {
-                            bool lockTaken = false;
-                            try
+                            lock (inputQueue)
                             {
                                 // The lock keeps Enqueue from racing the timer's Dequeue loop on
                                 // the UI thread.
-                                System.Threading.Monitor.Enter(inputQueue, ref lockTaken);
                                 inputQueue.Enqueue(message);
-                            }
-                            finally
-                            {
-                                if (lockTaken)
-                                    System.Threading.Monitor.Exit(inputQueue);
                             }
                         }
                     }
@@ -533,10 +519,10 @@ namespace Start_Project
         private void GetPortNamesResults(IAsyncResult ar)
         {
             // Get the delegate from the AsyncResult.
-            GetPortNamesDelegate gpnd = ar.AsyncState as GetPortNamesDelegate;
+            GetPortNamesDelegate getPortNames = ar.AsyncState as GetPortNamesDelegate;
 
             // Call EndInvoke to get the method results
-            HashSet<string> hs = gpnd.EndInvoke(ar);
+            HashSet<string> hs = getPortNames.EndInvoke(ar);
 
             UsePortNameDelegate usePortDelegate =
                 new UsePortNameDelegate(UsePortNames);
@@ -568,10 +554,8 @@ namespace Start_Project
         {
             if (hs != null)
             {
-                bool lockTaken = false;
-                try
+                lock (lock_object)
                 {
-                    System.Threading.Monitor.Enter(lock_object, ref lockTaken);
 
                     if (serialPortIsOpen)
                     {
@@ -595,7 +579,7 @@ namespace Start_Project
                         {
                             try
                             {
-                                serialPort1.PortName = hs.First<string>();
+                                serialPort1.PortName = hs.First();
                                 serialPort1.Open();
 
                                 // A 200 ms tick drains incoming lines quickly while connected.
@@ -632,11 +616,6 @@ namespace Start_Project
                         }
                     }
                 }
-                finally
-                {
-                    if (lockTaken)
-                        System.Threading.Monitor.Exit(lock_object);
-                }
             }
         }
 
@@ -668,33 +647,19 @@ namespace Start_Project
                 commandSent = false;
                 if (commandCollection.Count > 0)
                 {
-                    bool lockTaken = false;
-                    try
+                    lock (commandCollection)
                     {
-                        System.Threading.Monitor.Enter(commandCollection, ref lockTaken);
 
                         commandCollection.Clear();
-                    }
-                    finally
-                    {
-                        if (lockTaken)
-                            System.Threading.Monitor.Exit(commandCollection);
                     }
                 }
 
                 if (responseQueue.Count > 0)
                 {
-                    bool lockTaken = false;
-                    try
+                    lock (responseQueue)
                     {
-                        System.Threading.Monitor.Enter(responseQueue, ref lockTaken);
 
                         responseQueue.Clear();
-                    }
-                    finally
-                    {
-                        if (lockTaken)
-                            System.Threading.Monitor.Exit(responseQueue);
                     }
                 }
                 timer1.Interval = 1000;
@@ -713,10 +678,8 @@ namespace Start_Project
 
             if (serialPortIsOpen && inputQueue.Count > 0)
             {
-                bool lockTaken = false;
-                try
+                lock (inputQueue)
                 {
-                    System.Threading.Monitor.Enter(inputQueue, ref lockTaken);
 
                     while (inputQueue.Count > 0)
                     {
@@ -822,11 +785,6 @@ namespace Start_Project
                             }
                         }
                     }
-                }
-                finally
-                {
-                    if (lockTaken)
-                        System.Threading.Monitor.Exit(inputQueue);
                 }
             }
         }
