@@ -414,13 +414,13 @@ namespace Start_Project
                         // The 40 flag characters default to '0'. Positions 0 to 30 mirror the
                         // first 31 list items, positions 37 to 39 mirror the last three items, and
                         // positions 31 to 36 always stay '0'.
-                        char[] numbers = Enumerable.Repeat('0', 40).ToArray();
+                        char[] alarmFlags = Enumerable.Repeat('0', 40).ToArray();
 
                         for (int i = 0; i < 31; i++)
                         {
                             if (AlarmsListBox.GetItemCheckState(i) == CheckState.Checked)
                             {
-                                numbers[i] = '1';
+                                alarmFlags[i] = '1';
                             }
                         }
 
@@ -428,19 +428,19 @@ namespace Start_Project
                         // so they map to positions 37, 38 and 39 however long the list is.
                         if (AlarmsListBox.GetItemCheckState(AlarmsListBox.Items.Count - 3) == CheckState.Checked)
                         {
-                            numbers[37] = '1';
+                            alarmFlags[37] = '1';
                         }
 
                         if (AlarmsListBox.GetItemCheckState(AlarmsListBox.Items.Count - 2) == CheckState.Checked)
                         {
-                            numbers[38] = '1';
+                            alarmFlags[38] = '1';
                         }
                         if (AlarmsListBox.GetItemCheckState(AlarmsListBox.Items.Count - 1) == CheckState.Checked)
                         {
-                            numbers[39] = '1';
+                            alarmFlags[39] = '1';
                         }
 
-                        command += new string(numbers);
+                        command += new string(alarmFlags);
                     }
 
                     // Only the last chunk is echoed to textBox2. Any earlier chunks were already
@@ -542,10 +542,8 @@ namespace Start_Project
             {
                 if (System.Windows.Forms.MessageBox.Show("Are you sure?", "Writing Special Configurations", System.Windows.Forms.MessageBoxButtons.YesNo) == System.Windows.Forms.DialogResult.Yes)
                 {
-                    String command = "";
-
                     // The text is sent as typed. An empty box queues a bare "CFGMN=".
-                    command = "CFGMN=" + mnTextBox.Text;
+                    String command = "CFGMN=" + mnTextBox.Text;
                     commandCollection.Add(command);
                 }
             }

@@ -41,7 +41,7 @@ namespace Start_Project
         /// </summary>
         private void SerialPortReader()
         {
-            string onebyte = "";
+            string line = "";
             while (keepRunning)
             {
                 // While the port is flagged closed the loop only sleeps, so the thread stays alive
@@ -54,20 +54,20 @@ namespace Start_Project
                         // ReadLine blocks until the port's NewLine sequence arrives or the port's
                         // read timeout expires; a timeout is caught below and the loop simply
                         // tries again.
-                        onebyte = serialPort1.ReadLine();
+                        line = serialPort1.ReadLine();
 
                         // Trimming strips a trailing carriage return and spaces, so "OK\r" arrives
                         // as "OK" and a line holding only whitespace becomes empty and is dropped
                         // by the length test.
-                        onebyte = onebyte.Trim();
+                        line = line.Trim();
 
-                        if (onebyte.Length > 0)
+                        if (line.Length > 0)
                         {
                             // timer1_Tick dequeues under the same lock on the UI thread, so the
                             // queue is never changed by both threads at once.
                             lock (inputQueue)
                             {
-                                inputQueue.Enqueue(onebyte);
+                                inputQueue.Enqueue(line);
                             }
                         }
                     }
@@ -118,17 +118,13 @@ namespace Start_Project
         {
             // Device-change messages start a port rescan; every message, this one included, still
             // goes on to the base handler at the end.
-            int msg = m.Msg;
-
-            if (msg == WM_DEVICECHANGE)
+            if (m.Msg == WM_DEVICECHANGE)
             {
-                IntPtr wParam = m.WParam;
-
                 // Windows sends this code whenever any device node is added or removed without
                 // saying which one, so the whole port list is searched again.
-                switch (wParam.ToInt32())
+                switch (m.WParam.ToInt32())
                 {
-                    case 0x0007: // DBT_DEVNODES_CHANGED
+                    case DBT_DEVNODES_CHANGED:
                         // The rescan runs whether the port is open or not, so both unplugging the
                         // open unit and plugging in a new one are caught.
                         if (serialPortIsOpen || serialPort1 != null)
@@ -147,12 +143,12 @@ namespace Start_Project
         {
             // The WMI search runs through the delegate's BeginInvoke on a pool thread so the UI
             // thread, which calls this from WndProc and timer1_Tick, is not held up while it runs.
-            GetPortNamesDelegate dlgt = new GetPortNamesDelegate(GetPortNames);
+            GetPortNamesDelegate getPortNames = new GetPortNamesDelegate(GetPortNames);
             AsyncCallback cb = new AsyncCallback(GetPortNamesResults);
             // The delegate is passed as the async state so GetPortNamesResults can recover it and
             // call EndInvoke, which returns the port set and rethrows any exception from
             // GetPortNames.
-            dlgt.BeginInvoke(cb, dlgt);
+            getPortNames.BeginInvoke(cb, getPortNames);
         }
 
         //The method invoked asynchronously on a worker thread.
@@ -195,15 +191,15 @@ namespace Start_Project
         /// </summary>
         private void GetPortNamesResults(IAsyncResult ar)
         {
-            GetPortNamesDelegate dlgt = ar.AsyncState as GetPortNamesDelegate;
-            HashSet<string> hs = dlgt.EndInvoke(ar);
-            UsePortNameDelegate dlgt__2 = UsePortNames;
+            GetPortNamesDelegate getPortNames = ar.AsyncState as GetPortNamesDelegate;
+            HashSet<string> hs = getPortNames.EndInvoke(ar);
+            UsePortNameDelegate usePortNames = UsePortNames;
             //Begin BeginInvoke with the delegate that takes the HashSet 
             //of port names as its parameter.
             //Invoke marshals the call to UsePortNames onto the main thread.
             try
             {
-                BeginInvoke(dlgt__2, new object[] { hs });
+                BeginInvoke(usePortNames, new object[] { hs });
             }
             catch (InvalidOperationException)
             {
@@ -442,8 +438,8 @@ namespace Start_Project
                 pictureBox4.Visible = true;
                 // Both unit pictures show the disconnected image until a connected tick swaps in
                 // the powered-on image.
-                pictureBox6.Image = (System.Drawing.Image)Properties.Resources.bradeto330i2;
-                pictureBox9.Image = (System.Drawing.Image)Properties.Resources.bradeto330i2;
+                pictureBox6.Image = Properties.Resources.bradeto330i2;
+                pictureBox9.Image = Properties.Resources.bradeto330i2;
                 this.UseWaitCursor = false;
                 tabControl1.Enabled = true;
                 if (!Load_All_CFG)
@@ -492,7 +488,7 @@ namespace Start_Project
                 // After that delay the probe "AT!Ready?" is queued once; readingParameters = 1
                 // makes its non-OK, non-error reply go to ParseCommand, and FirstTime = false
                 // stops it repeating.
-                if (FirstTime == true && FirstTime_counter > 20)
+                if (FirstTime && FirstTime_counter > 20)
                 {
                     textBox1.BackColor = Color.Black;
                     string s = "AT!Ready?";
@@ -515,8 +511,8 @@ namespace Start_Project
                     checkBox1.Visible = false;
                     pictureBox4.Visible = false;
                     pictureBox2.Visible = false;
-                    pictureBox6.Image = (System.Drawing.Image)Properties.Resources.bradeto330i_ON1;
-                    pictureBox9.Image = (System.Drawing.Image)Properties.Resources.bradeto330i_ON1;
+                    pictureBox6.Image = Properties.Resources.bradeto330i_ON1;
+                    pictureBox9.Image = Properties.Resources.bradeto330i_ON1;
 
 
                     passwordTextBox.Enabled = true;
@@ -662,8 +658,7 @@ namespace Start_Project
                         while (inputQueue.Count > 0)
                         {
                             // get the first available response from serial port.
-                            string response; 
-                            response = inputQueue.Dequeue();
+                            string response = inputQueue.Dequeue();
                             
                             string appendfile_name;
 
@@ -778,7 +773,7 @@ namespace Start_Project
                                     Load_All_CFG = false;
                                     while (responseQueue.Count > 0)
                                     {
-                                        string temp_String = responseQueue.Dequeue();
+                                        responseQueue.Dequeue();
                                     }
 
                                     // readingParameters counts parameter reads still awaiting
@@ -825,7 +820,7 @@ namespace Start_Project
                                         Load_All_CFG = false;
                                         while (responseQueue.Count > 0)
                                         {
-                                            string temp_String = responseQueue.Dequeue();
+                                            responseQueue.Dequeue();
                                         }
 
                                         commandSent = false;
@@ -969,7 +964,7 @@ namespace Start_Project
                                     // mode, Pass_Ready has been set and the external-mode label is
                                     // hidden; resetting Pass_Ready makes one prompt send at most
                                     // one PIN.
-                                    if (extModestatus == false && Pass_Ready == true && !ExtMode_Label.Visible)
+                                    if (!extModestatus && Pass_Ready && !ExtMode_Label.Visible)
                                     {
                                         
                                         Pass_Ready = false;
@@ -1059,7 +1054,7 @@ namespace Start_Project
 
 
                             // allow consecutive command
-                            if ( extModestatus == true && !Save_All_CFG && !Load_All_CFG)
+                            if ( extModestatus && !Save_All_CFG && !Load_All_CFG)
                             {
 
                                 // allow user commands.

@@ -728,9 +728,9 @@ namespace Start_Project
             Msgtype10Box.SelectedIndex = 0;
             AlarmsCheck.Checked = false;
             // Unchecks each alarm entry by index. The list itself stays populated.
-            for (int bugg = 0; bugg < AlarmsListBox.Items.Count; bugg++)
+            for (int i = 0; i < AlarmsListBox.Items.Count; i++)
             {
-                AlarmsListBox.SetItemChecked(bugg, false);
+                AlarmsListBox.SetItemChecked(i, false);
             }
 
 
