@@ -88,20 +88,18 @@ namespace Start_Project
             }
 
             // spara index fšr com value
-            string str;
-            Int32 num;
-            Boolean retVal;
+            string portNumberText;
+            Int32 portNumber;
             // Stores the number after the first three characters of the port name, so "COM12"
             // gives "12", which is saved as PortSelectedIndex 12; Form1_Load later matches "COM" +
             // 12. If the suffix is not numeric, the list index is stored instead. Text of three
             // characters or fewer, or none selected, stores 0 for both port and baud.
             if (this.cbPort.Text.Length > 3)
             {
-                str = this.cbPort.Text.Substring(3, this.cbPort.Text.Length - 3);
-                retVal = Int32.TryParse(str, out num);
-                if (retVal)
+                portNumberText = this.cbPort.Text.Substring(3, this.cbPort.Text.Length - 3);
+                if (Int32.TryParse(portNumberText, out portNumber))
                 {
-                    this.settings.PortSelectedIndex = num;
+                    this.settings.PortSelectedIndex = portNumber;
                     this.settings.BaudSelectedIndex = this.cbBaud.SelectedIndex;
                 }
                 else
@@ -394,9 +392,9 @@ namespace Start_Project
         /// </summary>
         private void RecIndex_SelectedIndexChanged(object sender, EventArgs e)
         {
-            // array[0] is dtsTextBox. Both loops start at 1, so only t01–t10 are resized and
+            // messageTextBoxes[0] is dtsTextBox. Both loops start at 1, so only t01–t10 are resized and
             // dtsTextBox keeps its size.
-            TextBox[] array = { this.dtsTextBox, this.t01TextBox, this.t02TextBox, this.t03TextBox, this.t04TextBox, this.t05TextBox, this.t06TextBox, this.t07TextBox, this.t08TextBox, this.t09TextBox, this.t10TextBox };
+            TextBox[] messageTextBoxes = { this.dtsTextBox, this.t01TextBox, this.t02TextBox, this.t03TextBox, this.t04TextBox, this.t05TextBox, this.t06TextBox, this.t07TextBox, this.t08TextBox, this.t09TextBox, this.t10TextBox };
             
             
             
@@ -409,9 +407,9 @@ namespace Start_Project
                 this.groupBox_ATN_Tel.Visible = false;
                 this.groupBox_ATN_Active.Visible = true;
                 
-                    for (int i = 1; i < array.Length; i++)
+                    for (int i = 1; i < messageTextBoxes.Length; i++)
                 {
-                    array[i].Size = new Size(658, 20);
+                    messageTextBoxes[i].Size = new Size(658, 20);
                 }
 
             }
@@ -424,9 +422,9 @@ namespace Start_Project
                 this.groupBox_ATN_Tel.Visible = true;
                 this.groupBox_ATN_Active.Visible = false;
                                
-                for (int i = 1; i < array.Length; i++)
+                for (int i = 1; i < messageTextBoxes.Length; i++)
                 {
-                    array[i].Size = new Size(431, 20);
+                    messageTextBoxes[i].Size = new Size(431, 20);
                 }
                 
             }
@@ -889,9 +887,9 @@ namespace Start_Project
                 e.Handled = true;
             }
 
-            string size = (sender as TextBox).Text;
+            string text = (sender as TextBox).Text;
             
-             if (e.KeyChar == ':' && size.Length < 1)
+             if (e.KeyChar == ':' && text.Length < 1)
             {
                 e.Handled = true;
             }
@@ -1056,7 +1054,7 @@ namespace Start_Project
                 MessageBoxButtons.YesNo) == DialogResult.Yes)
                 {
                     string Command = "GSM=AT+WMBS=";
-                    if (this.Band_Auto.Checked == true)
+                    if (this.Band_Auto.Checked)
                     {
                         Command += "7,1";
                         // The echo goes to textBox1 when the command is queued, not when the

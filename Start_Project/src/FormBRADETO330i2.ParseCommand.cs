@@ -164,7 +164,7 @@ namespace Start_Project
 					length=0;
 					
 					// Two ASCII digits make one decimal number, so "05" gives 5.
-					length = ((int)(s[p]-48))*10 + (int)(s[p+1]-48);
+					length = (s[p]-48)*10 + (s[p+1]-48);
 					p += 2;
 					if ( length > 0 )
 					{
@@ -177,7 +177,7 @@ namespace Start_Project
 					}
 					
 					p += 3;
-					length = ((int)(s[p]-48))*10 + (int)(s[p+1]-48);
+					length = (s[p]-48)*10 + (s[p+1]-48);
 					p += 2;
 					if ( length > 0 )
 					{
@@ -207,7 +207,7 @@ namespace Start_Project
 					HeartbeatFormat.SelectedIndex = 0;
 					HeartbeatIP.Clear();
 					
-					interval = ((int)(s[p]-48))*10 + (int)(s[p+1]-48);
+					interval = (s[p]-48)*10 + (s[p+1]-48);
 					
 					// Two decimal digits always land in 0–99. Non-digit characters give values
 					// outside that range and are rejected.
@@ -276,7 +276,7 @@ namespace Start_Project
 				{
 					// "07:..." gives index 7. Values from 96 upward are reserved for the named
 					// records and are rejected.
-					int index = (((int)(s[0])-48)*10 + (int)(s[1])-48);
+					int index = ((s[0]-48)*10 + s[1]-48);
 					if(index < 96)
 					{
 						RecIndex.SelectedIndex = index;
@@ -296,14 +296,14 @@ namespace Start_Project
 				int position = 3; //Skip <<02>>
 				while(position+3 <= length2)
 				{
-					string temp = s.Substring(position, 3);
-					int sizeBuz, sizeRly, sizeDts;
+					string fieldTag = s.Substring(position, 3);
+					int buzzerIndex, relayIndex, sizeDts;
 					int sizeNxx;
 					
 					position += 3;
 					// An unknown key falls to the default case and consumes only the three key
 					// characters, so the next pass reads its key from the value's characters.
-					switch(temp)
+					switch(fieldTag)
 					{
 						case "ATN":
 							// ATN carries a two-digit length, then the value. For numbered
@@ -311,7 +311,7 @@ namespace Start_Project
 							// the text, so "ATN05#Home" gives "Home". For named records, one digit
 							// chooses the function: 0 and 1 select those items, and 2 selects item
 							// 1 with broadcast checked.
-							int sizeAtn = (((int)(s[position])-48) * 10 + (int)(s[position+1])-48);
+							int sizeAtn = ((s[position]-48) * 10 + s[position+1]-48);
 							position += 2;
 							if(RecIndex.SelectedIndex < 96)
 							{
@@ -347,12 +347,12 @@ namespace Start_Project
 							break;
 						
 						case "BUZ":
-							sizeBuz = (((int)(s[position])-48) * 10 + (int)(s[position+1])-48);
+							buzzerIndex = ((s[position]-48) * 10 + s[position+1]-48);
 							// BUZ has a fixed two-digit value with no length prefix. Values 0–60
 							// select that item, and anything larger is clamped to item 61.
-							if(sizeBuz < 61)
+							if(buzzerIndex < 61)
 							{
-								buzNumericUpDown.SelectedIndex = sizeBuz; 
+								buzNumericUpDown.SelectedIndex = buzzerIndex; 
 								buzCheckBox.Checked = true;
 							}
 							else
@@ -365,10 +365,10 @@ namespace Start_Project
 							
 						case "RLY":
 							// RLY follows the same clamped two-digit rule as BUZ.
-							sizeRly = (((int)(s[position])-48) * 10 + (int)(s[position+1])-48);
-							if(sizeRly < 61)
+							relayIndex = ((s[position]-48) * 10 + s[position+1]-48);
+							if(relayIndex < 61)
 							{	
-								rlyNumericUpDown.SelectedIndex = sizeRly; 
+								rlyNumericUpDown.SelectedIndex = relayIndex; 
 								rlyCheckBox.Checked = true;
 							}
 							else
@@ -393,7 +393,7 @@ namespace Start_Project
 						case "DTS":
 							// DTS is length-prefixed, and a zero length leaves the text box as it
 							// was.
-							sizeDts = (((int)(s[position])-48) * 10 + (int)(s[position+1])-48);
+							sizeDts = ((s[position]-48) * 10 + s[position+1]-48);
 							position += 2;
 							if(sizeDts != 0)
 								dtsTextBox.Text = s.Substring(position, sizeDts);
@@ -404,7 +404,7 @@ namespace Start_Project
 							// N01–N10 share this layout: a two-digit length, then the text. A zero
 							// length leaves both the box and its checkbox untouched rather than
 							// clearing them.
-							sizeNxx = (((int)(s[position])-48) * 10 + (int)(s[position+1])-48);
+							sizeNxx = ((s[position]-48) * 10 + s[position+1]-48);
 							position += 2;
 							if(sizeNxx != 0)
 							{
@@ -415,7 +415,7 @@ namespace Start_Project
 							break;
 							
 						case "N02":
-							sizeNxx = (((int)(s[position])-48) * 10 + (int)(s[position+1])-48);
+							sizeNxx = ((s[position]-48) * 10 + s[position+1]-48);
 							position += 2;
 							if(sizeNxx != 0)
 							{
@@ -426,7 +426,7 @@ namespace Start_Project
 							break;
 							
 						case "N03":
-							sizeNxx = (((int)(s[position])-48) * 10 + (int)(s[position+1])-48);
+							sizeNxx = ((s[position]-48) * 10 + s[position+1]-48);
 							position += 2;
 							if(sizeNxx != 0)
 							{
@@ -437,7 +437,7 @@ namespace Start_Project
 							break;
 							
 						case "N04":
-							sizeNxx = (((int)(s[position])-48) * 10 + (int)(s[position+1])-48);
+							sizeNxx = ((s[position]-48) * 10 + s[position+1]-48);
 							position += 2;
 							if(sizeNxx != 0)
 							{
@@ -448,7 +448,7 @@ namespace Start_Project
 							break;
 							
 						case "N05":
-							sizeNxx = (((int)(s[position])-48) * 10 + (int)(s[position+1])-48);
+							sizeNxx = ((s[position]-48) * 10 + s[position+1]-48);
 							position += 2;
 							if(sizeNxx != 0)
 							{
@@ -459,7 +459,7 @@ namespace Start_Project
 							break;
 							
 						case "N06":
-							sizeNxx = (((int)(s[position])-48) * 10 + (int)(s[position+1])-48);
+							sizeNxx = ((s[position]-48) * 10 + s[position+1]-48);
 							position += 2;
 							if(sizeNxx != 0)
 							{
@@ -470,7 +470,7 @@ namespace Start_Project
 							break;
 							
 						case "N07":
-							sizeNxx = (((int)(s[position])-48) * 10 + (int)(s[position+1])-48);
+							sizeNxx = ((s[position]-48) * 10 + s[position+1]-48);
 							position += 2;
 							if(sizeNxx != 0)
 							{
@@ -481,7 +481,7 @@ namespace Start_Project
 							break;
 							
 						case "N08":
-							sizeNxx = (((int)(s[position])-48) * 10 + (int)(s[position+1])-48);
+							sizeNxx = ((s[position]-48) * 10 + s[position+1]-48);
 							position += 2;
 							if(sizeNxx != 0)
 							{
@@ -492,7 +492,7 @@ namespace Start_Project
 							break;
 							
 						case "N09":
-							sizeNxx = (((int)(s[position])-48) * 10 + (int)(s[position+1])-48);
+							sizeNxx = ((s[position]-48) * 10 + s[position+1]-48);
 							position += 2;
 							if(sizeNxx != 0)
 							{
@@ -503,7 +503,7 @@ namespace Start_Project
 							break;
 							
 						case "N10":
-							sizeNxx = (((int)(s[position])-48) * 10 + (int)(s[position+1])-48);
+							sizeNxx = ((s[position]-48) * 10 + s[position+1]-48);
 							position += 2;
 							if(sizeNxx != 0)
 							{
@@ -519,7 +519,7 @@ namespace Start_Project
 							// colon gives the whole text and type 6. Length 1 makes its digit the
 							// type index and clears the text, and length 0 changes nothing.
 							// "T0103:ab" gives "ab" with type 7, and "T01013" gives type 3.
-							int size1 = (((int)(s[position])-48) * 10 + (int)(s[position+1])-48);
+							int size1 = ((s[position]-48) * 10 + s[position+1]-48);
 							position += 2;
 							if(size1 > 1)
 							{
@@ -539,7 +539,7 @@ namespace Start_Project
 							break;
 						
 						case "T02":
-							int size2 = (((int)(s[position])-48) * 10 + (int)(s[position+1])-48);
+							int size2 = ((s[position]-48) * 10 + s[position+1]-48);
 							position += 2;
 							if(size2 > 1)
 							{
@@ -559,7 +559,7 @@ namespace Start_Project
 							break;
 							
 						case "T03":
-							int size3 = (((int)(s[position])-48) * 10 + (int)(s[position+1])-48);
+							int size3 = ((s[position]-48) * 10 + s[position+1]-48);
 							position += 2;
 							if(size3 > 1)
 							{
@@ -579,7 +579,7 @@ namespace Start_Project
 							break;
 							
 						case "T04":
-							int size4 = (((int)(s[position])-48) * 10 + (int)(s[position+1])-48);
+							int size4 = ((s[position]-48) * 10 + s[position+1]-48);
 							position += 2;
 							if(size4 > 1)
 							{
@@ -599,7 +599,7 @@ namespace Start_Project
 							break;
 							
 						case "T05":
-							int size5 = (((int)(s[position])-48) * 10 + (int)(s[position+1])-48);
+							int size5 = ((s[position]-48) * 10 + s[position+1]-48);
 							position += 2;
 							if(size5 > 1)
 							{
@@ -619,7 +619,7 @@ namespace Start_Project
 							break;
 							
 						case "T06":
-							int size6 = (((int)(s[position])-48) * 10 + (int)(s[position+1])-48);
+							int size6 = ((s[position]-48) * 10 + s[position+1]-48);
 							position += 2;
 							if(size6 > 1)
 							{
@@ -639,7 +639,7 @@ namespace Start_Project
 							break;
 							
 						case "T07":
-							int size7 = (((int)(s[position])-48) * 10 + (int)(s[position+1])-48);
+							int size7 = ((s[position]-48) * 10 + s[position+1]-48);
 							position += 2;
 							if(size7 > 1)
 							{
@@ -659,7 +659,7 @@ namespace Start_Project
 							break;
 							
 						case "T08":
-							int size8 = (((int)(s[position])-48) * 10 + (int)(s[position+1])-48);
+							int size8 = ((s[position]-48) * 10 + s[position+1]-48);
 							position += 2;
 							if(size8 > 1)
 							{
@@ -679,7 +679,7 @@ namespace Start_Project
 							break;
 							
 						case "T09":
-							int size9 = (((int)(s[position])-48) * 10 + (int)(s[position+1])-48);
+							int size9 = ((s[position]-48) * 10 + s[position+1]-48);
 							position += 2;
 							if(size9 > 1)
 							{
@@ -699,7 +699,7 @@ namespace Start_Project
 							break;
 							
 						case "T10":
-							int size10 = (((int)(s[position])-48) * 10 + (int)(s[position+1])-48);
+							int size10 = ((s[position]-48) * 10 + s[position+1]-48);
 							position += 2;
 							if(size10 > 1)
 							{
@@ -719,7 +719,7 @@ namespace Start_Project
 							break;
 							
 						case "AED":
-							int sizeAED = (((int)(s[position])-48) * 10 + (int)(s[position+1])-48);
+							int sizeAED = ((s[position]-48) * 10 + s[position+1]-48);
 							position += 2;
 							// The AED flag string is accepted only at exactly 40 characters.
 							// Characters 0–30 drive the leading list items, and the loop stops
@@ -728,17 +728,17 @@ namespace Start_Project
 							// 33.
 							if(sizeAED == 40) {
 								AlarmsCheck.Checked = true;
-								char[] tempStr = s.Substring(position, sizeAED).ToCharArray();
+								char[] alarmFlags = s.Substring(position, sizeAED).ToCharArray();
 								for(int j = 0; j < 31; ++j){
 									if(j >= AlarmsListBox.Items.Count - 1)
 										break;
-									if(tempStr[j] == Convert.ToChar("1"))
+									if(alarmFlags[j] == '1')
 										AlarmsListBox.SetItemChecked(j, true);
 									else 
 										AlarmsListBox.SetItemChecked(j, false);
 								}
 								
-								if(tempStr[37] == Convert.ToChar("1"))
+								if(alarmFlags[37] == '1')
 								{
 									AlarmsListBox.SetItemChecked(AlarmsListBox.Items.Count-3, true);
 								}
@@ -747,7 +747,7 @@ namespace Start_Project
 									AlarmsListBox.SetItemChecked(AlarmsListBox.Items.Count-3, false);
 								}
 								
-								if(tempStr[38] == Convert.ToChar("1"))
+								if(alarmFlags[38] == '1')
 								{
 									AlarmsListBox.SetItemChecked(AlarmsListBox.Items.Count-2, true);
 								}
@@ -756,7 +756,7 @@ namespace Start_Project
 									AlarmsListBox.SetItemChecked(AlarmsListBox.Items.Count-2, false);
 								}
 								
-								if(tempStr[39] == Convert.ToChar("1"))
+								if(alarmFlags[39] == '1')
 								{
 									AlarmsListBox.SetItemChecked(AlarmsListBox.Items.Count-1, true);
 								}
@@ -905,17 +905,13 @@ namespace Start_Project
 					// Four bytes, each two hex digits from offset 6, so "ISMSI:0A1B2C3D" gives 10,
 					// 27, 44 and 61. A value outside a control's range throws and ends in the
 					// catch message.
-					int sid1 = Convert.ToInt32(s.Substring(6,2),16); 
-					Sid1numericUpDown.Value = sid1;
+					Sid1numericUpDown.Value = Convert.ToInt32(s.Substring(6,2),16);
 					
-					int sid2 = Convert.ToInt32(s.Substring(8,2),16); 
-					Sid2numericUpDown.Value = sid2;
+					Sid2numericUpDown.Value = Convert.ToInt32(s.Substring(8,2),16);
 
-					int sid3 = Convert.ToInt32(s.Substring(10,2),16); 
-					Sid3numericUpDown.Value = sid3;
+					Sid3numericUpDown.Value = Convert.ToInt32(s.Substring(10,2),16);
 					
-					int sid4 = Convert.ToInt32(s.Substring(12,2),16); 
-					Sid4numericUpDown.Value = sid4;
+					Sid4numericUpDown.Value = Convert.ToInt32(s.Substring(12,2),16);
 	
 					while(responseQueue.Count>0) responseQueue.Dequeue();
 					passSent=false;//Write action is finish
@@ -930,8 +926,7 @@ namespace Start_Project
 				else if ( s.IndexOf("ISMCH:") > -1 )
 				{
 					// The channel is one byte written as two hex digits.
-					int channel = Convert.ToInt32(s.Substring(6,2),16); 
-					ChannelnumericUpDown.Value = channel;
+					ChannelnumericUpDown.Value = Convert.ToInt32(s.Substring(6,2),16);
 					
 					while(responseQueue.Count>0) responseQueue.Dequeue();
 					passSent=false;//Write action is finish
