@@ -49,8 +49,8 @@ namespace Start_Project
                 return;
             }
 
-            string loaf = this.FileName_Text.Text + ".txt";
-            if (!System.IO.File.Exists(loaf))
+            string loadFileName = this.FileName_Text.Text + ".txt";
+            if (!System.IO.File.Exists(loadFileName))
             {
                 MessageBox.Show("File doesn't exist!", "Update Parameters", MessageBoxButtons.OK);
                 return;
@@ -60,7 +60,7 @@ namespace Start_Project
             {
                 if (serialPort1.IsOpen && External_Mode_ON)
                 {
-                    System.IO.FileInfo fi = new System.IO.FileInfo(loaf);
+                    System.IO.FileInfo fi = new System.IO.FileInfo(loadFileName);
                     // A file of three bytes or fewer is skipped without any message, so a
                     // confirmed load of such a file queues nothing and leaves Load_All_CFG and the
                     // progress bar untouched.
@@ -70,7 +70,7 @@ namespace Start_Project
                         // queued, so they mark the batch from its first command.
                         this.Load_All_CFG = true;
                         this.progressBar2.Visible = true;
-                        using (System.IO.StreamReader sr = System.IO.File.OpenText(loaf))
+                        using (System.IO.StreamReader sr = System.IO.File.OpenText(loadFileName))
                         {
                             string s = "";
                             {
@@ -107,15 +107,15 @@ namespace Start_Project
                 return;
             }
 
-            string savf = this.FileName_Text_Save.Text + ".txt";
+            string saveFileName = this.FileName_Text_Save.Text + ".txt";
             // The user is asked before the connection is checked, but an existing file is deleted
             // only when the new configuration is then requested: with no connection it stays.
-            if (System.IO.File.Exists(savf))
+            if (System.IO.File.Exists(saveFileName))
             {
                 if (MessageBox.Show("The file already exists.\r\r\r Do you want to overwrite it?", "Writing Parameters from File", MessageBoxButtons.YesNo) == DialogResult.Yes)
                 {
                     if (serialPort1.IsOpen && External_Mode_ON)
-                        System.IO.File.Delete(savf);
+                        System.IO.File.Delete(saveFileName);
                 }
                 else
                 {
@@ -245,32 +245,32 @@ namespace Start_Project
             if (serialPort1.IsOpen && External_Mode_ON)
             {
                 int numCommands=0;
-                string CFGDM_cmd = "CFGDM?";
-                this.commandCollection.Add(CFGDM_cmd);
+                string query = "CFGDM?";
+                this.commandCollection.Add(query);
                 numCommands++;
-                CFGDM_cmd = "CFGID?";
-                this.commandCollection.Add(CFGDM_cmd);
+                query = "CFGID?";
+                this.commandCollection.Add(query);
                 numCommands++;
                 if (Device_Mode_combo.SelectedIndex > 0)
                 {
-                    CFGDM_cmd = "CFGSR?";
-                    this.commandCollection.Add(CFGDM_cmd);
+                    query = "CFGSR?";
+                    this.commandCollection.Add(query);
                     numCommands++;
                 }
-                CFGDM_cmd = "CFGDN?";
-                this.commandCollection.Add(CFGDM_cmd);
+                query = "CFGDN?";
+                this.commandCollection.Add(query);
                 numCommands++;
-                CFGDM_cmd = "CFGDL?";
-                this.commandCollection.Add(CFGDM_cmd);
+                query = "CFGDL?";
+                this.commandCollection.Add(query);
                 numCommands++;
-                CFGDM_cmd = "CFGAT?";
-                this.commandCollection.Add(CFGDM_cmd);
+                query = "CFGAT?";
+                this.commandCollection.Add(query);
                 numCommands++;
-                CFGDM_cmd = "CFGPC?";
-                this.commandCollection.Add(CFGDM_cmd);
+                query = "CFGPC?";
+                this.commandCollection.Add(query);
                 numCommands++;
-                CFGDM_cmd = "CFGMN?";
-                this.commandCollection.Add(CFGDM_cmd);
+                query = "CFGMN?";
+                this.commandCollection.Add(query);
                 numCommands++;
                 readingParameters = numCommands;
             }
@@ -295,32 +295,32 @@ namespace Start_Project
                 {
                     DN_Label.Text = "";
 
-                    string CFGDN_cmd;
+                    string command;
 
                     if (UID_Label.Visible)
                     {
-                        CFGDN_cmd = "CFGID=" + UID_Label.Text;
-                        this.commandCollection.Add(CFGDN_cmd);
+                        command = "CFGID=" + UID_Label.Text;
+                        this.commandCollection.Add(command);
                         if (Device_Mode_combo.SelectedIndex > 0)
                         {
-                            CFGDN_cmd = "CFGSR=" + SID_Range_Label.Text;
-                            this.commandCollection.Add(CFGDN_cmd);
+                            command = "CFGSR=" + SID_Range_Label.Text;
+                            this.commandCollection.Add(command);
                         }
                     }
-                    CFGDN_cmd = "CFGDN=" + textBox_DN.Text;
-                    this.commandCollection.Add(CFGDN_cmd);
+                    command = "CFGDN=" + textBox_DN.Text;
+                    this.commandCollection.Add(command);
                     DN_Label.Text = "";
 
-                    CFGDN_cmd = "CFGDL=" + textBox_DL.Text;
-                    this.commandCollection.Add(CFGDN_cmd);
+                    command = "CFGDL=" + textBox_DL.Text;
+                    this.commandCollection.Add(command);
                     // MaxResetTimeCombo.Value is a decimal whose text goes straight after the
                     // equals sign; for example, 30 gives "CFGAT=30".
-                    CFGDN_cmd = "CFGAT=" + MaxResetTimeCombo.Value.ToString();
-                    this.commandCollection.Add(CFGDN_cmd);
-                    CFGDN_cmd = "CFGPC=" + textBox_PC.Text;
-                    this.commandCollection.Add(CFGDN_cmd);
-                    CFGDN_cmd = "CFGMN=" + mnTextBox.Text;
-                    this.commandCollection.Add(CFGDN_cmd);
+                    command = "CFGAT=" + MaxResetTimeCombo.Value.ToString();
+                    this.commandCollection.Add(command);
+                    command = "CFGPC=" + textBox_PC.Text;
+                    this.commandCollection.Add(command);
+                    command = "CFGMN=" + mnTextBox.Text;
+                    this.commandCollection.Add(command);
                 }
             }
 
@@ -344,8 +344,8 @@ namespace Start_Project
             this.buttonDL_WritePressed = true;
             if (serialPort1.IsOpen && External_Mode_ON)
             {
-                string CFGDM_cmd = "CFGDL?";
-                this.commandCollection.Add(CFGDM_cmd);
+                string query = "CFGDL?";
+                this.commandCollection.Add(query);
                 readingParameters = 1;
             }
             else
@@ -367,8 +367,8 @@ namespace Start_Project
                 if (MessageBox.Show("Are you sure?", "Writing Parameters", MessageBoxButtons.YesNo) == DialogResult.Yes)
                 {
                     DN_Label.Text = "";
-                    string CFGDL_cmd = "CFGDL=" + textBox_DL.Text;
-                    this.commandCollection.Add(CFGDL_cmd);
+                    string command = "CFGDL=" + textBox_DL.Text;
+                    this.commandCollection.Add(command);
                 }
             }
             else
@@ -407,8 +407,8 @@ namespace Start_Project
             this.buttonPC_WritePressed = true;
             if (serialPort1.IsOpen && External_Mode_ON)
             {
-                string CFGDM_cmd = "CFGPC?";
-                this.commandCollection.Add(CFGDM_cmd);
+                string query = "CFGPC?";
+                this.commandCollection.Add(query);
                 readingParameters = 1;
             }
             else
@@ -435,8 +435,8 @@ namespace Start_Project
                 if (MessageBox.Show("Are you sure?", "Writing Parameters", MessageBoxButtons.YesNo) == DialogResult.Yes)
                 {
                     
-                    string CFGDN_cmd = "CFGPC=" + textBox_PC.Text;
-                    this.commandCollection.Add(CFGDN_cmd);
+                    string command = "CFGPC=" + textBox_PC.Text;
+                    this.commandCollection.Add(command);
                 }
             }
             else
@@ -642,12 +642,12 @@ namespace Start_Project
             this.buttonAPN_WritePressed = true;
             if (serialPort1.IsOpen && External_Mode_ON)
             {
-                string CFGDM_cmd = "CFGAP?";
-                this.commandCollection.Add(CFGDM_cmd);
-                CFGDM_cmd = "CFGUP?";
-                this.commandCollection.Add(CFGDM_cmd);
-                CFGDM_cmd = "CFGHB?";
-                this.commandCollection.Add(CFGDM_cmd);
+                string query = "CFGAP?";
+                this.commandCollection.Add(query);
+                query = "CFGUP?";
+                this.commandCollection.Add(query);
+                query = "CFGHB?";
+                this.commandCollection.Add(query);
                 readingParameters = 3;
             }
             else
@@ -674,27 +674,27 @@ namespace Start_Project
                         return;
                     }
 
-                    string CFGAP_cmd = "CFGAP=" + APN_textBox.Text;
-                    this.commandCollection.Add(CFGAP_cmd);
+                    string command = "CFGAP=" + APN_textBox.Text;
+                    this.commandCollection.Add(command);
                     // Each credential is preceded by its length in two digits so the parts can be
                     // told apart. User "abc" with an empty password gives "CFGUP=SUN03abcSPW00". A
                     // length of 100 or more prints three digits, because "00" only sets a minimum
                     // width.
-                    CFGAP_cmd = "CFGUP=SUN" + UserName_textBox.TextLength.ToString("00") + UserName_textBox.Text + "SPW" + Password_textBox.TextLength.ToString("00") + Password_textBox.Text;
-                    this.commandCollection.Add(CFGAP_cmd);
+                    command = "CFGUP=SUN" + UserName_textBox.TextLength.ToString("00") + UserName_textBox.Text + "SPW" + Password_textBox.TextLength.ToString("00") + Password_textBox.Text;
+                    this.commandCollection.Add(command);
 
                     // The command is the interval text followed by the format index; for example,
                     // interval "00" with format index 2 gives "CFGHB=002". When the interval is
                     // not "00", HeartbeatIP.Text is appended after those two parts.
                     if (HeartbeatInterval.Text == "00")
                     {
-                        CFGAP_cmd = "CFGHB=" + HeartbeatInterval.Text + HeartbeatFormat.SelectedIndex.ToString();
-                        this.commandCollection.Add(CFGAP_cmd);
+                        command = "CFGHB=" + HeartbeatInterval.Text + HeartbeatFormat.SelectedIndex.ToString();
+                        this.commandCollection.Add(command);
                     }
                     else
                     {
-                        CFGAP_cmd = "CFGHB=" + HeartbeatInterval.Text + HeartbeatFormat.SelectedIndex.ToString() + HeartbeatIP.Text;
-                        this.commandCollection.Add(CFGAP_cmd);
+                        command = "CFGHB=" + HeartbeatInterval.Text + HeartbeatFormat.SelectedIndex.ToString() + HeartbeatIP.Text;
+                        this.commandCollection.Add(command);
                     }
                 }
             }
@@ -716,7 +716,7 @@ namespace Start_Project
         /// </summary>
         private void button6_Click(object sender, EventArgs e)
         {
-            string CFGAP_cmd = "GSM=";
+            string command = "GSM=";
             textBox1.BackColor = System.Drawing.Color.Black;
 
             if (serialPort1.IsOpen && External_Mode_ON)
@@ -726,57 +726,57 @@ namespace Start_Project
                 {
 
                     case -1: 
-                        CFGAP_cmd += read_command_combo.Text;
-                        this.commandCollection.Add(CFGAP_cmd);
+                        command += read_command_combo.Text;
+                        this.commandCollection.Add(command);
                         break;
 
                     case 0:
-                        CFGAP_cmd += "AT+WIMEI?";
-                        this.commandCollection.Add(CFGAP_cmd);
+                        command += "AT+WIMEI?";
+                        this.commandCollection.Add(command);
                         break;
 
                     case 1:
-                        CFGAP_cmd += "AT+CCID?";
-                        this.commandCollection.Add(CFGAP_cmd);
+                        command += "AT+CCID?";
+                        this.commandCollection.Add(command);
                         break;
 
                     // AT+CIMI is the standard 3GPP query for the SIM's IMSI.
                     case 2:
-                        CFGAP_cmd += "AT+CIMI";
-                        this.commandCollection.Add(CFGAP_cmd);
+                        command += "AT+CIMI";
+                        this.commandCollection.Add(command);
                         break;
 
                     // AT+CPIN?, AT+CREG?, AT+CGREG? and AT+CSQ are the standard 3GPP queries for
                     // SIM PIN state, circuit-switched and packet network registration, and signal
                     // quality.
                     case 3:
-                        CFGAP_cmd += "AT+CPIN?";
-                        this.commandCollection.Add(CFGAP_cmd);
+                        command += "AT+CPIN?";
+                        this.commandCollection.Add(command);
                         break;
 
                     case 4:
-                        CFGAP_cmd += "AT+CREG?";
-                        this.commandCollection.Add(CFGAP_cmd);
+                        command += "AT+CREG?";
+                        this.commandCollection.Add(command);
                         break;
 
                     case 5:
-                        CFGAP_cmd += "AT+CGREG?";
-                        this.commandCollection.Add(CFGAP_cmd);
+                        command += "AT+CGREG?";
+                        this.commandCollection.Add(command);
                         break;
 
                     case 6:
-                        CFGAP_cmd += "AT+CSQ";
-                        this.commandCollection.Add(CFGAP_cmd);
+                        command += "AT+CSQ";
+                        this.commandCollection.Add(command);
                         break;
 
                     case 7:
-                        CFGAP_cmd = "CFGREQLIST";
-                        this.commandCollection.Add(CFGAP_cmd);
+                        command = "CFGREQLIST";
+                        this.commandCollection.Add(command);
                         break;
 
                     case 8:
-                        CFGAP_cmd = "CFGSW?";
-                        this.commandCollection.Add(CFGAP_cmd);
+                        command = "CFGSW?";
+                        this.commandCollection.Add(command);
                         break;
 
                 }
@@ -839,8 +839,8 @@ namespace Start_Project
                 foreach (SmsItem smsItem in lvLog.Items)
                 {
                     if ((smsItem.SmsData.Direction == BradetoSms.Directions.Outgoing) &&
-                        (smsItem.Delivered == false) &&
-                        (smsItem.Sent == true))
+                        (!smsItem.Delivered) &&
+                        (smsItem.Sent))
                     {
                         try
                         {
@@ -1080,7 +1080,7 @@ namespace Start_Project
         /// </summary>
         private void UdpSend(string str)
         {
-            if (cbRelay.Checked == true)
+            if (cbRelay.Checked)
             {
                 Byte[] sendBytes = Encoding.ASCII.GetBytes(str);
 
@@ -1132,7 +1132,7 @@ namespace Start_Project
         /// </summary>
         private void buAddPhone_Click(object sender, EventArgs e)
         {
-            if (cbPhone.Items.Contains(cbPhone.Text) == false)
+            if (!cbPhone.Items.Contains(cbPhone.Text))
                 cbPhone.Items.Add(cbPhone.Text);
         }
 

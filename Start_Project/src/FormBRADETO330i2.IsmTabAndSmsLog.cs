@@ -34,12 +34,12 @@ namespace Start_Project
             textBox1.BackColor = System.Drawing.Color.Black;
             // The flag is set whether or not the query below is queued.
             HeartbeatIP_WritePressed = true;
-            if (serialPort1.IsOpen && External_Mode_ON == true)
+            if (serialPort1.IsOpen && External_Mode_ON)
                {
                    // The query is only appended to commandCollection; this method neither waits
                    // for nor reads a reply.
-                   string Command_Test1 = "CFGHB?"; 
-                   commandCollection.Add(Command_Test1);
+                   string command = "CFGHB?"; 
+                   commandCollection.Add(command);
                    readingParameters = 1;
                }
             else
@@ -52,7 +52,7 @@ namespace Start_Project
         {
             textBox1.BackColor = System.Drawing.Color.Black;
 
-            if (serialPort1.IsOpen && External_Mode_ON == true)
+            if (serialPort1.IsOpen && External_Mode_ON)
             {
                 // The confirmation comes after the connection test, so with no link the user sees
                 // only the error and is never asked.
@@ -65,20 +65,20 @@ namespace Start_Project
                         System.Windows.Forms.MessageBox.Show("If Heartbeat is enabled, the IP Address and IP Port text cannot be empty!", "Writing Parameters", MessageBoxButtons.OK);
                         return;
                     }
-                    string Command_Test1;
+                    string command;
                     // The command is "CFGHB=" + interval text + format index, with the IP text
                     // appended only when the interval is not "00". For example, interval "00" with
                     // format index 2 gives "CFGHB=002", and interval "10" with index 0 and IP text
                     // X gives "CFGHB=100X".
                     if (HeartbeatInterval.Text == "00")
                     {
-                            Command_Test1 = "CFGHB=" + HeartbeatInterval.Text + HeartbeatFormat.SelectedIndex.ToString() ;
-                            commandCollection.Add(Command_Test1);
+                            command = "CFGHB=" + HeartbeatInterval.Text + HeartbeatFormat.SelectedIndex.ToString() ;
+                            commandCollection.Add(command);
                     }
                     else
                     {
-                            Command_Test1 = "CFGHB=" + HeartbeatInterval.Text + HeartbeatFormat.SelectedIndex.ToString() + HeartbeatIP.Text;
-                            commandCollection.Add(Command_Test1);
+                            command = "CFGHB=" + HeartbeatInterval.Text + HeartbeatFormat.SelectedIndex.ToString() + HeartbeatIP.Text;
+                            commandCollection.Add(command);
                     }
                 }
             }
@@ -92,12 +92,12 @@ namespace Start_Project
         {
             textBox1.BackColor = System.Drawing.Color.Black;
             
-            if (serialPort1.IsOpen && External_Mode_ON == true)
+            if (serialPort1.IsOpen && External_Mode_ON)
             {
                 // Asks the unit for its list; unlike the heartbeat read, no fields are cleared
                 // first.
-                string Command_Test1 = "CFGREQLIST"; 
-                commandCollection.Add(Command_Test1);
+                string command = "CFGREQLIST"; 
+                commandCollection.Add(command);
                 readingParameters = 1;
             }
             else
@@ -118,11 +118,11 @@ namespace Start_Project
         {
             textBox1.BackColor = System.Drawing.Color.Black;
             
-            if (serialPort1.IsOpen && External_Mode_ON == true)
+            if (serialPort1.IsOpen && External_Mode_ON)
             {
                 // Queues the ID query; no field is cleared before it.
-                string Command_Test1 = "CFGID?";
-                commandCollection.Add(Command_Test1);
+                string command = "CFGID?";
+                commandCollection.Add(command);
                 readingParameters = 1;
             }
             else
@@ -144,7 +144,7 @@ namespace Start_Project
              *   For more details search for ASCII Table
              */
             
-            if (e.KeyChar != 08 && e.KeyChar != 13 && !Char.IsDigit(e.KeyChar))
+            if (e.KeyChar != (char)Keys.Back && e.KeyChar != (char)Keys.Enter && !Char.IsDigit(e.KeyChar))
             {
                 // Setting Handled drops any key that is not backspace (8), Enter (13) or a digit;
                 // Char.IsDigit also accepts non-ASCII Unicode digits.
@@ -153,13 +153,13 @@ namespace Start_Project
             }
             // Enter with a length other than six is refused with a message. Text longer than six
             // cannot stay in the box, because the TextChanged handler truncates it.
-            if (e.KeyChar == 13 && NetworkGuard_ID_Text.TextLength != 6)
+            if (e.KeyChar == (char)Keys.Enter && NetworkGuard_ID_Text.TextLength != 6)
             {
                 MessageBox.Show("The Unit ID must be 6 digits!", "Write to the List", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 e.Handled = true;
                 return;
             }
-            if (e.KeyChar == 13 && NetworkGuard_ID_Text.TextLength == 6)
+            if (e.KeyChar == (char)Keys.Enter && NetworkGuard_ID_Text.TextLength == 6)
             {
                 // Count > 254 caps the list at 255 entries. At 255 the typed ID is discarded and
                 // the box is cleared.
@@ -210,7 +210,7 @@ namespace Start_Project
             {
                 return;
             }
-            string Command_Test1 = "";
+            string command = "";
             // label23's text acts as the mode switch: "Network Guard" for device mode 1 and "ISM
             // Heartbeat sender" for mode 2. Any other text does nothing after the confirmation.
             if (label23.Text == "Network Guard")
@@ -235,13 +235,13 @@ namespace Start_Project
                     System.Windows.Forms.MessageBox.Show("The list can't be empty if the function is enabled!", "Write ISM CFG", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     return;
                 }
-                if (serialPort1.IsOpen && External_Mode_ON == true)
+                if (serialPort1.IsOpen && External_Mode_ON)
                 {
                     // Disabling queues the fixed "ISMNF=0000", resets the interval selection and
                     // updates the count label. It then returns without building any list commands.
                     if (NG_En_Dis_Auto_Combo.SelectedIndex == 0)
                     {
-                        Command_Test1 = "ISMNF=0000";
+                        command = "ISMNF=0000";
                         ISM_HB_Intervall_Box.SelectedIndex = 0;
                         // A copy of the rows is walked, since rows are removed on the way.
                         foreach (ListViewItem item in new System.Collections.ArrayList(UID_List.Items))
@@ -252,7 +252,7 @@ namespace Start_Project
                             }
                         }
                         label_item_count.Text = UID_List.Items.Count.ToString();
-                        commandCollection.Add(Command_Test1);
+                        commandCollection.Add(command);
                         return;
                     }
                     else
@@ -260,9 +260,9 @@ namespace Start_Project
                         // The payload is the combo index digit followed by the interval text, e.g.
                         // index 1 with interval text "002" gives "ISMNF=1002". It is queued ahead
                         // of the list commands.
-                        Command_Test1 = "ISMNF=" + NG_En_Dis_Auto_Combo.SelectedIndex.ToString() + ISM_HB_Intervall_Box.Text;
+                        command = "ISMNF=" + NG_En_Dis_Auto_Combo.SelectedIndex.ToString() + ISM_HB_Intervall_Box.Text;
 
-                        commandCollection.Add(Command_Test1);    //To AddInterval
+                        commandCollection.Add(command);    //To AddInterval
                     }
 
                     //Writing to the taxboard the UIDs
@@ -271,37 +271,37 @@ namespace Start_Project
                         // The list is sent in chunks of 33 entries. The first chunk goes as
                         // "ISMWL=" and later chunks as "ISMAL=", each with a two-digit count
                         // followed by the 7-character entries.
-                        Command_Test1 = "";
-                        bool NegateResult = true;
-                        // itemCounter counts entries in the current chunk; NegateResult stays true
+                        command = "";
+                        bool isFirstChunk = true;
+                        // itemCounter counts entries in the current chunk; isFirstChunk stays true
                         // until the first chunk has been queued.
                         int itemCounter = 0;
                         for (int i = 1; i <= UID_List.Items.Count; i++)
                         {
                             itemCounter++;
-                            Command_Test1 = Command_Test1 + UID_List.Items[i - 1].SubItems[0].Text + UID_List.Items[i - 1].SubItems[1].Text;
+                            command = command + UID_List.Items[i - 1].SubItems[0].Text + UID_List.Items[i - 1].SubItems[1].Text;
                             // The test is itemCounter > 32, so a chunk closes when it reaches 33
                             // entries.
                             if (itemCounter > 32)
                             {
-                                if (NegateResult == true)
+                                if (isFirstChunk)
                                 {
-                                    Command_Test1 = "ISMWL=" + itemCounter.ToString("00") + Command_Test1;
+                                    command = "ISMWL=" + itemCounter.ToString("00") + command;
 
-                                    commandCollection.Add(Command_Test1);   //To WriteList
-                                    Command_Test1 = "";
+                                    commandCollection.Add(command);   //To WriteList
+                                    command = "";
                                     itemCounter = 0;
-                                    NegateResult = false;
+                                    isFirstChunk = false;
                                 }
 
                             }
                             // Right after the first chunk itemCounter is 0, so this branch fires
                             // only for the second and later full chunks.
-                            if (itemCounter > 32 && NegateResult == false)
+                            if (itemCounter > 32 && !isFirstChunk)
                             {
-                                Command_Test1 = "ISMAL=" + itemCounter.ToString("00") + Command_Test1;
-                                commandCollection.Add(Command_Test1);
-                                Command_Test1 = "";
+                                command = "ISMAL=" + itemCounter.ToString("00") + command;
+                                commandCollection.Add(command);
+                                command = "";
                                 itemCounter = 0;
                             }
                         }
@@ -311,24 +311,24 @@ namespace Start_Project
                         // "ISMWL=05..." is queued.
                         if (itemCounter > 0)
                         {
-                            if (NegateResult == true)
+                            if (isFirstChunk)
                             {
-                                Command_Test1 = "ISMWL=" + itemCounter.ToString("00") + Command_Test1;
-                                commandCollection.Add(Command_Test1);
+                                command = "ISMWL=" + itemCounter.ToString("00") + command;
+                                commandCollection.Add(command);
                             }
                         }
-                        if (itemCounter > 0 && NegateResult == false)
+                        if (itemCounter > 0 && !isFirstChunk)
                         {
-                            Command_Test1 = "ISMAL=" + itemCounter.ToString("00") + Command_Test1;
-                            commandCollection.Add(Command_Test1);
+                            command = "ISMAL=" + itemCounter.ToString("00") + command;
+                            commandCollection.Add(command);
                         }
                     }
                     else
                     {
                         // An empty list, reachable with combo index 2, is written as "ISMWL=00"
                         // with no entries.
-                        Command_Test1 = "ISMWL=00";
-                        commandCollection.Add(Command_Test1);
+                        command = "ISMWL=00";
+                        commandCollection.Add(command);
                     }
                    
 
@@ -344,25 +344,25 @@ namespace Start_Project
             {
                 // Heartbeat-sender mode uses the checkbox instead of the combo, and only interval
                 // index 0 is refused.
-                if (NG_En_Dis_checkBox.Checked == true && (ISM_HB_Intervall_Box.SelectedIndex < 1))
+                if (NG_En_Dis_checkBox.Checked && (ISM_HB_Intervall_Box.SelectedIndex < 1))
                 {
                     System.Windows.Forms.MessageBox.Show("The time interval can't be 000 if the function is enabled!", "Write ISM CFG", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     return;
                 }
-                if (serialPort1.IsOpen && External_Mode_ON == true)
+                if (serialPort1.IsOpen && External_Mode_ON)
                 {
-                    if (NG_En_Dis_checkBox.Checked == true)
+                    if (NG_En_Dis_checkBox.Checked)
                     {
                         // The interval text is sent in both states, so disabling still carries the
                         // selected interval after the "0" flag.
-                        Command_Test1 = "ISMNF=1" + ISM_HB_Intervall_Box.Text;
+                        command = "ISMNF=1" + ISM_HB_Intervall_Box.Text;
                     }
                     else
                     {
-                        Command_Test1 = "ISMNF=0" + ISM_HB_Intervall_Box.Text;
+                        command = "ISMNF=0" + ISM_HB_Intervall_Box.Text;
                     }
 
-                    commandCollection.Add(Command_Test1);    //To AddInterval
+                    commandCollection.Add(command);    //To AddInterval
                 }
                 else
                 {
@@ -390,7 +390,7 @@ namespace Start_Project
             label_item_count.Text = UID_List.Items.Count.ToString();
             textBox1.BackColor = System.Drawing.Color.Black;
             buttonNG_WritePressed = true;
-            if (serialPort1.IsOpen && External_Mode_ON == true)
+            if (serialPort1.IsOpen && External_Mode_ON)
             {
                 // The device mode and ISMNF settings are always queried; the list query ISMUL? is
                 // added only in Network Guard mode.
@@ -416,10 +416,10 @@ namespace Start_Project
             // The flag is set before the connection check, so it is raised even when nothing is
             // queued.
             buttonDM_WritePressed = true;
-            if (serialPort1.IsOpen && External_Mode_ON == true)
+            if (serialPort1.IsOpen && External_Mode_ON)
             {
-                string Command_Test1 = "CFGDM?"; 
-                commandCollection.Add(Command_Test1);
+                string command = "CFGDM?"; 
+                commandCollection.Add(command);
                 readingParameters = 1;
             }
             else
@@ -432,14 +432,14 @@ namespace Start_Project
         {
             textBox1.BackColor = System.Drawing.Color.Black;
 
-            if (serialPort1.IsOpen && External_Mode_ON == true)
+            if (serialPort1.IsOpen && External_Mode_ON)
             {
                 if (System.Windows.Forms.MessageBox.Show("Are you sure?", "Writing Parameters", MessageBoxButtons.YesNo) == DialogResult.Yes)
                 {
                     // The device mode is sent as the combo index in one digit, e.g. index 2 gives
                     // "CFGDM=2".
-                    string Command_Test1 = "CFGDM=" + Device_Mode_combo.SelectedIndex.ToString("0"); 
-                    commandCollection.Add(Command_Test1);
+                    string command = "CFGDM=" + Device_Mode_combo.SelectedIndex.ToString("0"); 
+                    commandCollection.Add(command);
                     readingParameters = 1;
                 }
             }
@@ -454,16 +454,16 @@ namespace Start_Project
             textBox1.BackColor = System.Drawing.Color.Black;
             // RecIndex must be non-empty to write. The command itself carries only the checkbox
             // state, as "ISM1_Enable=1" or "ISM1_Enable=0".
-            if (serialPort1.IsOpen && External_Mode_ON == true && RecIndex.Text != "")
+            if (serialPort1.IsOpen && External_Mode_ON && RecIndex.Text != "")
             {
                 if (System.Windows.Forms.MessageBox.Show("Are you sure?", "Writing Parameters", MessageBoxButtons.YesNo) == DialogResult.Yes)
                 {
-                    string Command_Test1 = "ISM1_Enable=";
-                    if (ISM1_EN_DIS.Checked == true)
-                        Command_Test1 += "1";
+                    string command = "ISM1_Enable=";
+                    if (ISM1_EN_DIS.Checked)
+                        command += "1";
                     else
-                        Command_Test1 += "0";
-                    commandCollection.Add(Command_Test1);
+                        command += "0";
+                    commandCollection.Add(command);
                 }
             }
             else
@@ -482,10 +482,10 @@ namespace Start_Project
             textBox1.BackColor = System.Drawing.Color.Black;
             // The flag is set before the connection check, whether or not the query is queued.
             writeButtonIsm2Pressed = true;
-            if (serialPort1.IsOpen && External_Mode_ON == true)
+            if (serialPort1.IsOpen && External_Mode_ON)
             {
-                string Command_Test1 = "ISM1_Enable?";
-                commandCollection.Add(Command_Test1);
+                string command = "ISM1_Enable?";
+                commandCollection.Add(command);
                 readingParameters = 1;
             }
             else
@@ -498,7 +498,7 @@ namespace Start_Project
         {
             // The layout follows the combo only while the port is closed and External_Mode_ON is
             // false; otherwise this handler changes nothing.
-            if(serialPort1.IsOpen == false && External_Mode_ON == false)
+            if(!serialPort1.IsOpen && !External_Mode_ON)
             {
                 set_ISM_tab_Visible_Invisible();
             }
@@ -676,13 +676,13 @@ namespace Start_Project
             // Enter with exactly six characters copies them to UID_Label with "00" in front, e.g.
             // "123456" becomes "00123456", and clears the box. Enter at any other length falls
             // through to the filter below and is swallowed.
-            if (e.KeyChar == 13 && S_UID_Text.TextLength == 6)
+            if (e.KeyChar == (char)Keys.Enter && S_UID_Text.TextLength == 6)
             {
                 UID_Label.Text = "00" + S_UID_Text.Text;
                 S_UID_Text.Clear();
                 return;
             }
-            if (e.KeyChar != 8 && !Char.IsDigit(e.KeyChar))
+            if (e.KeyChar != (char)Keys.Back && !Char.IsDigit(e.KeyChar))
             {
                 e.Handled = true;
                 return;
@@ -692,11 +692,11 @@ namespace Start_Project
         private void SysIDRange_Read_Click(object sender, System.EventArgs e)
         {
             textBox1.BackColor = System.Drawing.Color.Black;
-            if (serialPort1.IsOpen && External_Mode_ON == true)
+            if (serialPort1.IsOpen && External_Mode_ON)
             {
                 // Queues the system ID range query.
-                string Command_Test1 = "CFGSR?"; 
-                commandCollection.Add(Command_Test1);
+                string command = "CFGSR?"; 
+                commandCollection.Add(command);
                 readingParameters = 1;
             }
             else
@@ -711,13 +711,13 @@ namespace Start_Project
             // Enter with exactly four characters copies the text, e.g. "1A2F", to SID_Range_Label
             // and clears the box. Otherwise only digits, backspace and uppercase A to F pass, so
             // lowercase hex letters and Enter at other lengths are dropped.
-            if (e.KeyChar == 13 && SysIDRange_textBox.TextLength == 4)
+            if (e.KeyChar == (char)Keys.Enter && SysIDRange_textBox.TextLength == 4)
             {
                 SID_Range_Label.Text = SysIDRange_textBox.Text;
                 SysIDRange_textBox.Clear();
                 
             }
-            else if (e.KeyChar != 8 && !Char.IsDigit(e.KeyChar) && !((e.KeyChar >= 'A') && (e.KeyChar <= 'F')))
+            else if (e.KeyChar != (char)Keys.Back && !Char.IsDigit(e.KeyChar) && !((e.KeyChar >= 'A') && (e.KeyChar <= 'F')))
             {
                 e.Handled = true;
                 return;
@@ -816,10 +816,10 @@ namespace Start_Project
         {
             textBox1.BackColor = System.Drawing.Color.Black;
             writeButtonIsmCHPressed = true;
-            if (serialPort1.IsOpen && External_Mode_ON == true)
+            if (serialPort1.IsOpen && External_Mode_ON)
             {
-                string Command_Test1 = "ISMCH?";
-                commandCollection.Add(Command_Test1);
+                string command = "ISMCH?";
+                commandCollection.Add(command);
                 readingParameters = 1;
             }
             else
@@ -832,22 +832,22 @@ namespace Start_Project
         {
             if (System.Windows.Forms.MessageBox.Show("Are you sure?", "Writing Parameters", MessageBoxButtons.YesNo) == DialogResult.Yes)
             {
-                string Command_Test1 = "ISMCH=";
+                string command = "ISMCH=";
                 // The channel goes out as two uppercase hex digits, e.g. 10 gives "ISMCH=0A" and
                 // 48 gives "ISMCH=30".
-                Command_Test1 = Command_Test1 + ((int)ChannelnumericUpDown.Value).ToString("X2");
-                commandCollection.Add(Command_Test1);
+                command = command + ((int)ChannelnumericUpDown.Value).ToString("X2");
+                commandCollection.Add(command);
             }
         }
 
         private void Request_HB_Click(object sender, System.EventArgs e)
         {
             textBox1.BackColor = System.Drawing.Color.Black;
-            if (serialPort1.IsOpen && External_Mode_ON == true)
+            if (serialPort1.IsOpen && External_Mode_ON)
             {
                 // Queues a one-shot request with no parameters.
-                string Command_Test1 = "ISMRH"; 
-                commandCollection.Add(Command_Test1);
+                string command = "ISMRH"; 
+                commandCollection.Add(command);
             }
             else
             {
@@ -858,12 +858,12 @@ namespace Start_Project
         private void Reset_List_Click(object sender, System.EventArgs e)
         {
             textBox1.BackColor = System.Drawing.Color.Black;
-            if (serialPort1.IsOpen && External_Mode_ON == true)
+            if (serialPort1.IsOpen && External_Mode_ON)
             {
                 // Queues a one-shot list command. The button is visible only while the NG combo
                 // index is above 0.
-                string Command_Test1 = "ISMRL"; 
-                commandCollection.Add(Command_Test1);
+                string command = "ISMRL"; 
+                commandCollection.Add(command);
             }
             else
             {
@@ -905,12 +905,12 @@ namespace Start_Project
                 // The first existing row whose SmsData compares equal to the new item's with == is
                 // removed, so a repeated message appears only once. Both items are cast to
                 // SmsItem, so any other ListViewItem type in lvLog throws InvalidCastException.
-                foreach (ListViewItem iCurItem in lvLog.Items)
+                foreach (ListViewItem existingItem in lvLog.Items)
                 {
                     //transform to SmsData and compare
-                    if (((SmsItem)iCurItem).SmsData == ((SmsItem)item).SmsData)
+                    if (((SmsItem)existingItem).SmsData == ((SmsItem)item).SmsData)
                     {
-                        lvLog.Items.Remove(iCurItem);
+                        lvLog.Items.Remove(existingItem);
                         break;
                     }
                 }

@@ -15,8 +15,8 @@ namespace Start_Project
         {
             // The casts throw InvalidCastException if this handler is attached to an event whose
             // sender is not a ToolStripMenuItem, or whose item is not owned by a ContextMenuStrip.
-            System.Windows.Forms.ToolStripMenuItem temp = (System.Windows.Forms.ToolStripMenuItem)sender;
-            System.Windows.Forms.ContextMenuStrip owner = (System.Windows.Forms.ContextMenuStrip)(temp.Owner);
+            System.Windows.Forms.ToolStripMenuItem menuItem = (System.Windows.Forms.ToolStripMenuItem)sender;
+            System.Windows.Forms.ContextMenuStrip menu = (System.Windows.Forms.ContextMenuStrip)(menuItem.Owner);
 
             // Buttons and labels share this menu. Every source control that is not a Button goes
             // to the else branch and is cast to Label, so opening the menu over any other control
@@ -29,13 +29,12 @@ namespace Start_Project
                 {
                     // In every read branch the query goes into index 1, which the "SMS 1/1" label
                     // presents as the first and only message. Index 0 is never touched here.
-                    this.SMSstringArray[1] = (string)"CFGAA?";
+                    this.SMSstringArray[1] = "CFGAA?";
                     this.SMS_textBox.Text = this.SMSstringArray[1];
                     this.SMS_label1.Text = "SMS 1/1";
-                    // The decimal is built from lo=1, mid=0, hi=0 and flags=0 (scale 0, positive),
-                    // so it equals 1. Lowering Maximum also pulls a NumericUpDown Value above 1
+                    // Lowering Maximum to 1 also pulls a NumericUpDown Value above 1
                     // back down to 1, so the counter cannot point past the single query.
-                    this.SMS_TotalSMSnumber.Maximum = new decimal(new int[] { 1, 0, 0, 0 });
+                    this.SMS_TotalSMSnumber.Maximum = 1;
                     // The tab is switched last, so the user lands on a page whose text box and
                     // counter are already filled in.
                     this.tabControl1.SelectedTab = this.SMS;
@@ -69,68 +68,68 @@ namespace Start_Project
                 {
                     // Each label from here on maps to one fixed query string. To add a readable
                     // parameter, copy one of these blocks, including all five steps.
-                    this.SMSstringArray[1] = (string)"CFGDM?";
+                    this.SMSstringArray[1] = "CFGDM?";
                     this.SMS_textBox.Text = this.SMSstringArray[1];
                     this.SMS_label1.Text = "SMS 1/1";
-                    this.SMS_TotalSMSnumber.Maximum = new decimal(new int[] { 1, 0, 0, 0 });
+                    this.SMS_TotalSMSnumber.Maximum = 1;
                     this.tabControl1.SelectedTab = this.SMS;
                 }
                 else if (((System.Windows.Forms.Label)(SMSMenuStrip.SourceControl)).Name == "label30")
                 {
-                    this.SMSstringArray[1] = (string)"CFGDN?";
+                    this.SMSstringArray[1] = "CFGDN?";
                     this.SMS_textBox.Text = this.SMSstringArray[1];
                     this.SMS_label1.Text = "SMS 1/1";
-                    this.SMS_TotalSMSnumber.Maximum = new decimal(new int[] { 1, 0, 0, 0 });
+                    this.SMS_TotalSMSnumber.Maximum = 1;
                     this.tabControl1.SelectedTab = this.SMS;
                 }
                 else if (((System.Windows.Forms.Label)(SMSMenuStrip.SourceControl)).Name == "label88")
                 {
                     // The asterisks are part of the command text and are sent exactly as written.
-                    this.SMSstringArray[1] = (string)"CFG**RLS?";
+                    this.SMSstringArray[1] = "CFG**RLS?";
                     this.SMS_textBox.Text = this.SMSstringArray[1];
                     this.SMS_label1.Text = "SMS 1/1";
-                    this.SMS_TotalSMSnumber.Maximum = new decimal(new int[] { 1, 0, 0, 0 });
+                    this.SMS_TotalSMSnumber.Maximum = 1;
                     this.tabControl1.SelectedTab = this.SMS;
                 }
                 else if (((System.Windows.Forms.Label)(SMSMenuStrip.SourceControl)).Name == "label89")
                 {
-                    this.SMSstringArray[1] = (string)"CFG**RAL?";
+                    this.SMSstringArray[1] = "CFG**RAL?";
                     this.SMS_textBox.Text = this.SMSstringArray[1];
                     this.SMS_label1.Text = "SMS 1/1";
-                    this.SMS_TotalSMSnumber.Maximum = new decimal(new int[] { 1, 0, 0, 0 });
+                    this.SMS_TotalSMSnumber.Maximum = 1;
                     this.tabControl1.SelectedTab = this.SMS;
                 }
                 else if (((System.Windows.Forms.Label)(SMSMenuStrip.SourceControl)).Name == "label50")
                 {
                     // CFGGSM= is followed by a modem AT command in this branch and in the label54
                     // branch below.
-                    this.SMSstringArray[1] = (string)"CFGGSM=AT+WMBS?";
+                    this.SMSstringArray[1] = "CFGGSM=AT+WMBS?";
                     this.SMS_textBox.Text = this.SMSstringArray[1];
                     this.SMS_label1.Text = "SMS 1/1";
-                    this.SMS_TotalSMSnumber.Maximum = new decimal(new int[] { 1, 0, 0, 0 });
+                    this.SMS_TotalSMSnumber.Maximum = 1;
                     this.tabControl1.SelectedTab = this.SMS;
                 }
                 else if (((System.Windows.Forms.Label)(SMSMenuStrip.SourceControl)).Name == "label51")
                 {
-                    this.SMSstringArray[1] = (string)"CFGDL?";
+                    this.SMSstringArray[1] = "CFGDL?";
                     this.SMS_textBox.Text = this.SMSstringArray[1];
                     this.SMS_label1.Text = "SMS 1/1";
-                    this.SMS_TotalSMSnumber.Maximum = new decimal(new int[] { 1, 0, 0, 0 });
+                    this.SMS_TotalSMSnumber.Maximum = 1;
                     this.tabControl1.SelectedTab = this.SMS;
                 }
                 else if (((System.Windows.Forms.Label)(SMSMenuStrip.SourceControl)).Name == "label75")
                 {
-                    this.SMSstringArray[1] = (string)"CFGNG?";
+                    this.SMSstringArray[1] = "CFGNG?";
                     this.SMS_textBox.Text = this.SMSstringArray[1];
                     this.SMS_label1.Text = "SMS 1/1";
-                    this.SMS_TotalSMSnumber.Maximum = new decimal(new int[] { 1, 0, 0, 0 });
+                    this.SMS_TotalSMSnumber.Maximum = 1;
                     this.tabControl1.SelectedTab = this.SMS;
                 }
                 else if (((System.Windows.Forms.Label)(SMSMenuStrip.SourceControl)).Name == "label54")
                 {
                     // The prefix starts as "CFGGSM=", and the chosen entry of read_command_combo
                     // is appended to it.
-                    string localStrTemp = "CFGGSM=";
+                    string query = "CFGGSM=";
                     // SelectedIndex -1 means no list item is chosen, so whatever the user typed
                     // into the combo is appended instead. For example, typing AT+CSQ gives
                     // "CFGGSM=AT+CSQ". Any index above 8 matches no case, which leaves just
@@ -138,84 +137,84 @@ namespace Start_Project
                     switch (read_command_combo.SelectedIndex)
                     {
                         case -1:
-                            localStrTemp = localStrTemp + this.read_command_combo.Text; break;
+                            query = query + this.read_command_combo.Text; break;
                         case 0:
-                            localStrTemp = localStrTemp + "AT+WIMEI?"; break;
+                            query = query + "AT+WIMEI?"; break;
                         case 1:
-                            localStrTemp = localStrTemp + "AT+CCID?"; break;
+                            query = query + "AT+CCID?"; break;
                         case 2:
-                            localStrTemp = localStrTemp + "AT+CIMI"; break;
+                            query = query + "AT+CIMI"; break;
                         case 3:
-                            localStrTemp = localStrTemp + "AT+CPIN?"; break;
+                            query = query + "AT+CPIN?"; break;
                         case 4:
-                            localStrTemp = localStrTemp + "AT+CREG?"; break;
+                            query = query + "AT+CREG?"; break;
                         case 5:
-                            localStrTemp = localStrTemp + "AT+CGREG?"; break;
+                            query = query + "AT+CGREG?"; break;
                         case 6:
-                            localStrTemp = localStrTemp + "AT+CSQ"; break;
+                            query = query + "AT+CSQ"; break;
                         case 7:
                             // Cases 7 and 8 replace the whole string instead of appending to it.
                             // Case 7 gives the same query that readListButton sends.
-                            localStrTemp = "CFGAA?"; break;
+                            query = "CFGAA?"; break;
                         case 8:
-                            localStrTemp = "CFG**INFO?"; break;
+                            query = "CFG**INFO?"; break;
                     }
-                    this.SMSstringArray[1] = (string)localStrTemp;
+                    this.SMSstringArray[1] = query;
                     this.SMS_textBox.Text = this.SMSstringArray[1];
                     this.SMS_label1.Text = "SMS 1/1";
-                    this.SMS_TotalSMSnumber.Maximum = new decimal(new int[] { 1, 0, 0, 0 });
+                    this.SMS_TotalSMSnumber.Maximum = 1;
                     this.tabControl1.SelectedTab = this.SMS;
                 }
                 else if (((System.Windows.Forms.Label)(SMSMenuStrip.SourceControl)).Name == "label49")
                 {
-                    this.SMSstringArray[1] = (string)"CFGAT?";
+                    this.SMSstringArray[1] = "CFGAT?";
                     this.SMS_textBox.Text = this.SMSstringArray[1];
                     this.SMS_label1.Text = "SMS 1/1";
-                    this.SMS_TotalSMSnumber.Maximum = new decimal(new int[] { 1, 0, 0, 0 });
+                    this.SMS_TotalSMSnumber.Maximum = 1;
                     this.tabControl1.SelectedTab = this.SMS;
                 }
                 else if (((System.Windows.Forms.Label)(SMSMenuStrip.SourceControl)).Name == "label63")
                 {
-                    this.SMSstringArray[1] = (string)"CFGAD?";
+                    this.SMSstringArray[1] = "CFGAD?";
                     this.SMS_textBox.Text = this.SMSstringArray[1];
                     this.SMS_label1.Text = "SMS 1/1";
-                    this.SMS_TotalSMSnumber.Maximum = new decimal(new int[] { 1, 0, 0, 0 });
+                    this.SMS_TotalSMSnumber.Maximum = 1;
                     this.tabControl1.SelectedTab = this.SMS;
                 }
                 else if (((System.Windows.Forms.Label)(SMSMenuStrip.SourceControl)).Name == "label9")
                 {
-                    this.SMSstringArray[1] = (string)"CFGAP?";
+                    this.SMSstringArray[1] = "CFGAP?";
                     this.SMS_textBox.Text = this.SMSstringArray[1];
                     this.SMS_label1.Text = "SMS 1/1";
-                    this.SMS_TotalSMSnumber.Maximum = new decimal(new int[] { 1, 0, 0, 0 });
+                    this.SMS_TotalSMSnumber.Maximum = 1;
                     this.tabControl1.SelectedTab = this.SMS;
                 }
                 else if (((System.Windows.Forms.Label)(SMSMenuStrip.SourceControl)).Name == "label64")
                 {
-                    this.SMSstringArray[1] = (string)"CFGUP?";
+                    this.SMSstringArray[1] = "CFGUP?";
                     this.SMS_textBox.Text = this.SMSstringArray[1];
                     this.SMS_label1.Text = "SMS 1/1";
-                    this.SMS_TotalSMSnumber.Maximum = new decimal(new int[] { 1, 0, 0, 0 });
+                    this.SMS_TotalSMSnumber.Maximum = 1;
                     this.tabControl1.SelectedTab = this.SMS;
                 }
                 else if (((System.Windows.Forms.Label)(SMSMenuStrip.SourceControl)).Name == "label69")
                 {
-                    this.SMSstringArray[1] = (string)"CFGHB?";
+                    this.SMSstringArray[1] = "CFGHB?";
                     this.SMS_textBox.Text = this.SMSstringArray[1];
                     this.SMS_label1.Text = "SMS 1/1";
-                    this.SMS_TotalSMSnumber.Maximum = new decimal(new int[] { 1, 0, 0, 0 });
+                    this.SMS_TotalSMSnumber.Maximum = 1;
                     this.tabControl1.SelectedTab = this.SMS;
                 }
                 else if (((System.Windows.Forms.Label)(SMSMenuStrip.SourceControl)).Name == "label3")
                 {
                     // Builds the record code for a "CFG<code>?" query from the position selected
                     // in RecIndex.
-                    string localStrTemp1 = "";
+                    string recordCode = "";
                     // Positions 0 to 95 become two-digit numbers: 5 gives "05" and the query
                     // "CFG05?". With nothing selected, SelectedIndex is -1, which is also below
                     // 96, and formats as "-01", giving "CFG-01?".
                     if (RecIndex.SelectedIndex < 96)
-                    { localStrTemp1 = this.RecIndex.SelectedIndex.ToString("00"); }
+                    { recordCode = this.RecIndex.SelectedIndex.ToString("00"); }
                     else
                     {
                         // Positions 96 to 101 map to two-letter codes, so 97 yields "CFGPB?". Any
@@ -223,34 +222,34 @@ namespace Start_Project
                         switch (RecIndex.SelectedIndex)
                         {
                             case 96:
-                                localStrTemp1 = "IL";
+                                recordCode = "IL";
                                 break;
                             case 97:
-                                localStrTemp1 = "PB";
+                                recordCode = "PB";
                                 break;
                             case 98:
-                                localStrTemp1 = "CA";
+                                recordCode = "CA";
                                 break;
                             case 99:
-                                localStrTemp1 = "EA";
+                                recordCode = "EA";
                                 break;
                             case 100:
-                                localStrTemp1 = "LB";
+                                recordCode = "LB";
                                 break;
                             case 101:
-                                localStrTemp1 = "SD";
+                                recordCode = "SD";
                                 break;
                             default:
-                                localStrTemp1 = "";
+                                recordCode = "";
                                 break;
                         }
                     }
                     // The prefix and the "?" are added here, once for all three cases, so none of
                     // the codes above include them.
-                    this.SMSstringArray[1] = (string)("CFG" + localStrTemp1 + "?");
+                    this.SMSstringArray[1] = "CFG" + recordCode + "?";
                     this.SMS_textBox.Text = this.SMSstringArray[1];
                     this.SMS_label1.Text = "SMS 1/1";
-                    this.SMS_TotalSMSnumber.Maximum = new decimal(new int[] { 1, 0, 0, 0 });
+                    this.SMS_TotalSMSnumber.Maximum = 1;
                     this.tabControl1.SelectedTab = this.SMS;
                 }
             }

@@ -34,7 +34,7 @@ namespace Start_Project
         private void WriteCfg_SMS_Click(object sender, EventArgs e)
         {
             ToolStripMenuItem toolStripMenuItem = (ToolStripMenuItem)sender;
-            ContextMenuStrip Owner = (ContextMenuStrip)toolStripMenuItem.Owner;
+            ContextMenuStrip owner = (ContextMenuStrip)toolStripMenuItem.Owner;
 
             // Only the two button names below are handled; any source that is not a Button is cast
             // to Label in the else branch.
@@ -287,23 +287,23 @@ namespace Start_Project
                     // The four arrays are parallel. Position i holds row i's number text, its
                     // enable box, its format combo and its user text. Position 0 holds the
                     // date/time controls, which the row loops skip by starting at 1.
-                    TextBox[] textBoxAll = {  dtsTextBox,n01TextBox,n02TextBox,n03TextBox,n04TextBox,n05TextBox,
+                    TextBox[] numberTextBoxes = {  dtsTextBox,n01TextBox,n02TextBox,n03TextBox,n04TextBox,n05TextBox,
                                                 n06TextBox,n07TextBox,n08TextBox,n09TextBox,n10TextBox};
                     CheckBox[] checkBoxAll = { dtcCheckBox,n01CheckBox,n02CheckBox,n03CheckBox,n04CheckBox,n05CheckBox,
                                                 n06CheckBox,n07CheckBox,n08CheckBox,n09CheckBox,n10CheckBox};
                     ComboBox[] comboBoxAll = { dtcformatType, Msgtype1Box, Msgtype2Box, Msgtype3Box, Msgtype4Box, Msgtype5Box, Msgtype6Box,
                                              Msgtype7Box, Msgtype8Box, Msgtype9Box, Msgtype10Box};
-                    TextBox[] textBoxAll2 = { dtsTextBox, t01TextBox, t02TextBox, t03TextBox, t04TextBox, t05TextBox,
+                    TextBox[] messageTextBoxes = { dtsTextBox, t01TextBox, t02TextBox, t03TextBox, t04TextBox, t05TextBox,
                                                   t06TextBox, t07TextBox, t08TextBox, t09TextBox, t10TextBox };
 
-                    for (int i = 1; i < textBoxAll.Length; i++)
+                    for (int i = 1; i < numberTextBoxes.Length; i++)
                     {
                         // A row with no number text is reset to format 0 with empty user text, so
                         // the checks below do not reject it.
-                        if (textBoxAll[i].Text.Length == 0)
+                        if (numberTextBoxes[i].Text.Length == 0)
                         {
                             comboBoxAll[i].SelectedIndex = 0;
-                            textBoxAll2[i].Text = "";
+                            messageTextBoxes[i].Text = "";
                         }
 
                         // Formats 6 and 7 need at least 4 characters of user text. This check must
@@ -311,7 +311,7 @@ namespace Start_Project
                         // character and relies on the text being non-empty.
                         if ((comboBoxAll[i].SelectedIndex == 6) || (comboBoxAll[i].SelectedIndex == 7))
                         {
-                            if(textBoxAll2[i].TextLength<4)
+                            if(messageTextBoxes[i].TextLength<4)
                             {
                                 MessageBox.Show("User defined text cannot be less than 4 characters!", "Writing Parameters", MessageBoxButtons.OK,MessageBoxIcon.Hand);
                                 return;
@@ -326,7 +326,7 @@ namespace Start_Project
                         }
                         if ((comboBoxAll[i].SelectedIndex == 6) || (comboBoxAll[i].SelectedIndex == 7))
                         {
-                            if (textBoxAll2[i].Text[0]==':')
+                            if (messageTextBoxes[i].Text[0]==':')
                             {
                                 MessageBox.Show("User defined text cannot be start with ':' ", "Writing Parameters", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                                 return;
@@ -346,8 +346,7 @@ namespace Start_Project
                     // giving "CFG=".
                     if (RecIndex.SelectedIndex < 96)
                     {
-                        int rr = RecIndex.SelectedIndex;
-                        commandValue = rr.ToString("00");
+                        commandValue = RecIndex.SelectedIndex.ToString("00");
                     }
                     else
                         switch (RecIndex.SelectedIndex)
@@ -413,7 +412,7 @@ namespace Start_Project
                                 // stored as the next text, and CommadString restarts with the
                                 // prefix plus the field that did not fit.
                                 MSGsCounter++;
-                                SMSstringArray[MSGsCounter] = (String)CommadString.Clone();
+                                SMSstringArray[MSGsCounter] = CommadString;
                                 CommadString = "CFG" + commandValue + "=ATN" + msgLenth.ToString("00") + tmpAlarmString;
 
                             }
@@ -445,7 +444,7 @@ namespace Start_Project
                         else
                         {
                             MSGsCounter++;
-                            SMSstringArray[MSGsCounter] = (String)CommadString.Clone();
+                            SMSstringArray[MSGsCounter] = CommadString;
                             CommadString = "CFG" + commandValue + "=ATN" + msgLenth.ToString("00") + tempAlarmAttention;
 
                         }
@@ -476,13 +475,13 @@ namespace Start_Project
                                 // When the text has already reached 155 characters, the buzzer
                                 // field starts the next text instead.
                                 MSGsCounter++;
-                                SMSstringArray[MSGsCounter] = (String)CommadString.Clone();
+                                SMSstringArray[MSGsCounter] = CommadString;
                                 CommadString = "CFG" + commandValue + "=BUZ" + buzNumericUpDown.SelectedIndex.ToString("00");
                             }
                             else
                             {
                                 MSGsCounter++;
-                                SMSstringArray[MSGsCounter] = (String)CommadString.Clone();
+                                SMSstringArray[MSGsCounter] = CommadString;
                                 CommadString = "CFG" + commandValue + "=BUZ99";
                             }
                         }
@@ -509,13 +508,13 @@ namespace Start_Project
                             if (rlyNumericUpDown.SelectedIndex < 61)
                             {
                                 MSGsCounter++;
-                                SMSstringArray[MSGsCounter] = (String)CommadString.Clone();
+                                SMSstringArray[MSGsCounter] = CommadString;
                                 CommadString = "CFG" + commandValue + "=RLY" + rlyNumericUpDown.SelectedIndex.ToString("00");
                             }
                             else
                             {
                                 MSGsCounter++;
-                                SMSstringArray[MSGsCounter] = (String)CommadString.Clone();
+                                SMSstringArray[MSGsCounter] = CommadString;
                                 CommadString = "CFG" + commandValue + "=RLY99";
                             }
                         }
@@ -535,7 +534,7 @@ namespace Start_Project
                         else
                         {
                             MSGsCounter++;
-                            SMSstringArray[MSGsCounter] = (String)CommadString.Clone();
+                            SMSstringArray[MSGsCounter] = CommadString;
                             CommadString = "CFG" + commandValue + "=DTC";
                             CommadString += dtcformatType.SelectedIndex.ToString("0");
                         }
@@ -553,7 +552,7 @@ namespace Start_Project
                             else
                             {
                                 MSGsCounter++;
-                                SMSstringArray[MSGsCounter] = (String)CommadString.Clone();
+                                SMSstringArray[MSGsCounter] = CommadString;
                                 CommadString = "CFG" + commandValue + "=DTS" + msgLenth.ToString("00") + dtsTextBox.Text;
 
                             }
@@ -569,7 +568,7 @@ namespace Start_Project
                         {
                             {
                                 MSGsCounter++;
-                                SMSstringArray[MSGsCounter] = (String)CommadString.Clone();
+                                SMSstringArray[MSGsCounter] = CommadString;
                                 CommadString = "CFG" + commandValue + "=DTS00";
 
 
@@ -582,36 +581,36 @@ namespace Start_Project
                     // Each checked row from 1 to 10 adds "N" + row + length + number text, e.g.
                     // row 3 with "12345" gives "N030512345". A T field describing that row's
                     // format follows.
-                    for (int i = 1; i < textBoxAll.Length; i++)
+                    for (int i = 1; i < numberTextBoxes.Length; i++)
                     {
                         if (checkBoxAll[i].Checked)
                         {
-                            msgLenth = textBoxAll[i].TextLength;
+                            msgLenth = numberTextBoxes[i].TextLength;
                             if ((msgLenth + CommadString.Length) < 155)
                             {
-                                CommadString += "N" + i.ToString("00") + msgLenth.ToString("00") + textBoxAll[i].Text;
+                                CommadString += "N" + i.ToString("00") + msgLenth.ToString("00") + numberTextBoxes[i].Text;
                                                           }
                             else
                             {
                                 MSGsCounter++;
-                                SMSstringArray[MSGsCounter] = (String)CommadString.Clone();
-                                CommadString = "CFG" + commandValue + "=N" + i.ToString("00") + msgLenth.ToString("00") + textBoxAll[i].Text;
+                                SMSstringArray[MSGsCounter] = CommadString;
+                                CommadString = "CFG" + commandValue + "=N" + i.ToString("00") + msgLenth.ToString("00") + numberTextBoxes[i].Text;
                             }
 
                             // Format 7 sends the user text after a ':' marker, with the length
                             // counting the marker too, e.g. "Door" on row 1 gives "T0105:Door".
                             if (comboBoxAll[i].SelectedIndex == 7)
                             {
-                                msgLenth = textBoxAll2[i].TextLength + 1;
+                                msgLenth = messageTextBoxes[i].TextLength + 1;
                                 if ((msgLenth + CommadString.Length) < 155)
                                 {
-                                    CommadString += "T" + i.ToString("00") + msgLenth.ToString("00") + ":" + textBoxAll2[i].Text;
+                                    CommadString += "T" + i.ToString("00") + msgLenth.ToString("00") + ":" + messageTextBoxes[i].Text;
                                 }
                                 else
                                 {
                                     MSGsCounter++;
-                                    SMSstringArray[MSGsCounter] = (String)CommadString.Clone();
-                                    CommadString = "CFG" + commandValue + "=T" + i.ToString("00") + msgLenth.ToString("00") + ":" + textBoxAll2[i].Text;
+                                    SMSstringArray[MSGsCounter] = CommadString;
+                                    CommadString = "CFG" + commandValue + "=T" + i.ToString("00") + msgLenth.ToString("00") + ":" + messageTextBoxes[i].Text;
                                 }
                             }
 
@@ -620,16 +619,16 @@ namespace Start_Project
                             // e.g. format 3 on row 2 gives "T02013".
                             else if (comboBoxAll[i].SelectedIndex == 6)
                             {
-                                msgLenth = textBoxAll2[i].TextLength;
+                                msgLenth = messageTextBoxes[i].TextLength;
                                 if ((msgLenth + CommadString.Length) < 155)
                                 {
-                                    CommadString += "T" + i.ToString("00") + msgLenth.ToString("00") + textBoxAll2[i].Text;
+                                    CommadString += "T" + i.ToString("00") + msgLenth.ToString("00") + messageTextBoxes[i].Text;
                                 }
                                 else
                                 {
                                     MSGsCounter++;
-                                    SMSstringArray[MSGsCounter] = (String)CommadString.Clone();
-                                    CommadString = "CFG" + commandValue + "=T" + i.ToString("00") + msgLenth.ToString("00") + textBoxAll2[i].Text;
+                                    SMSstringArray[MSGsCounter] = CommadString;
+                                    CommadString = "CFG" + commandValue + "=T" + i.ToString("00") + msgLenth.ToString("00") + messageTextBoxes[i].Text;
                                 }
                             }
                             else
@@ -642,7 +641,7 @@ namespace Start_Project
                                 else
                                 {
                                     MSGsCounter++;
-                                    SMSstringArray[MSGsCounter] = (String)CommadString.Clone();
+                                    SMSstringArray[MSGsCounter] = CommadString;
                                     CommadString = "CFG" + commandValue + "=T" + i.ToString("00") + "01" + comboBoxAll[i].SelectedIndex.ToString("0");
                                 }
 
@@ -662,7 +661,7 @@ namespace Start_Project
                         else
                         {
                             MSGsCounter++;
-                            SMSstringArray[MSGsCounter] = (String)CommadString.Clone();
+                            SMSstringArray[MSGsCounter] = CommadString;
                             CommadString = "CFG" + commandValue + "=AED40";
                         }
 
@@ -670,22 +669,22 @@ namespace Start_Project
                         // map to positions 0 to 30, the last three items map to 37, 38 and 39, and
                         // positions 31 to 36 stay '0'. The list needs at least 31 items for the
                         // loop below.
-                        char[] AED = Enumerable.Repeat('0', 40).ToArray();
+                        char[] alarmFlags = Enumerable.Repeat('0', 40).ToArray();
 
                         for (int i = 0; i < 31; i++)
                         {
                             if (AlarmsListBox.GetItemCheckState(i) == CheckState.Checked)
-                                AED[i] = '1';
+                                alarmFlags[i] = '1';
                         }
 
                         if (AlarmsListBox.GetItemCheckState(AlarmsListBox.Items.Count - 3) == CheckState.Checked)
-                            AED[37] = '1';
+                            alarmFlags[37] = '1';
                         if (AlarmsListBox.GetItemCheckState(AlarmsListBox.Items.Count - 2) == CheckState.Checked)
-                            AED[38] = '1';
+                            alarmFlags[38] = '1';
                         if (AlarmsListBox.GetItemCheckState(AlarmsListBox.Items.Count - 1) == CheckState.Checked)
-                            AED[39] = '1';
+                            alarmFlags[39] = '1';
 
-                        CommadString += new string(AED);
+                        CommadString += new string(alarmFlags);
 
 
 
@@ -698,7 +697,7 @@ namespace Start_Project
                     SMS_textBox.Clear();
                     if (CommadString.Length > 0)
                         MSGsCounter++;
-                    SMSstringArray[MSGsCounter] = (String)CommadString.Clone();
+                    SMSstringArray[MSGsCounter] = CommadString;
                     if (MSGsCounter > 0)
                         SMS_textBox.Text = SMSstringArray[1];
                     SMS_label1.Text = "SMS 1/" + MSGsCounter.ToString();
@@ -1002,10 +1001,10 @@ namespace Start_Project
                 if (cbPhone.Text.Length < 1)
                     return;
 
-                for (int cmmsgs = 1; cmmsgs < SMS_TotalSMSnumber.Maximum + 1; cmmsgs++)
+                for (int part = 1; part < SMS_TotalSMSnumber.Maximum + 1; part++)
                 {
-                    SMS_textBox.Text = SMSstringArray[cmmsgs];
-                    SMS_label1.Text = "SMS " + cmmsgs.ToString() + "/" + SMS_TotalSMSnumber.Maximum;
+                    SMS_textBox.Text = SMSstringArray[part];
+                    SMS_label1.Text = "SMS " + part.ToString() + "/" + SMS_TotalSMSnumber.Maximum;
 
                     // Numbers may be separated by commas or semicolons. Each is trimmed and empty
                     // entries are skipped, e.g. "A, B;" gives A and B.
@@ -1035,7 +1034,7 @@ namespace Start_Project
         /// </summary>
         private void checkBox1_CheckedChanged(object sender, EventArgs e)
         {
-            timer1.Enabled = checkBox1.Checked; ;
+            timer1.Enabled = checkBox1.Checked;
         }
     }
 }

@@ -59,17 +59,17 @@ namespace Start_Project
                 SubItems.Add("GSM Timestamp: " + _smsData.BaseStationTimeStamp.ToString("yy-MM-dd HH:mm:ss"));
                 base.ForeColor = Color.DarkBlue;
             }
-            else if (_pending == true)
+            else if (_pending)
             {
                 SubItems.Add("Pending");
                 base.ForeColor = Color.Magenta;
             }
-            else if (_sendingFailed == true)
+            else if (_sendingFailed)
             {
                 SubItems.Add("Failed");
                 base.ForeColor = Color.Red;
             }
-            else if (_delivered == false)
+            else if (!_delivered)
             {
                 SubItems.Add("Undelivered");
                 base.ForeColor = Color.Orange;
